@@ -1436,6 +1436,25 @@ namespace Util
             /// </summary>
             private static bool? _IsTestPaperEnd;
 
+            private static bool? _IsTalnoRex;
+            /// <summary>
+            /// 是否按三个科室合并取号(TalnoRex)
+            /// </summary>
+            public static bool IsTalnoRex
+            {
+                get
+                {
+                    if (_IsTalnoRex == null)
+                        return Config.GetValue("IsTalnoRex").ToInt() == 1;
+                    else
+                        return false;
+                }
+                set
+                {
+                    _IsTalnoRex = value;
+                }
+            }
+
         }
     }
 }
