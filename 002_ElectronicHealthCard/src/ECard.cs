@@ -332,7 +332,7 @@ namespace ElectronicHealthCard
                         staticApplyOutdata data1 = Newtonsoft.Json.JsonConvert.DeserializeObject<staticApplyOutdata>(outData);
                         if (data1.family != null)
                         {
-                            foreach(staticApplyFamily lis in data1.family)
+                            foreach(staticApplyData lis in data1.family)
                             {
                                 // Each family member adds "qrcode|name;". The trailing ';' is cut
                                 // below.
@@ -613,7 +613,7 @@ namespace ElectronicHealthCard
             System.Drawing.Image image = qrCodeEncoder.Encode(nr);
             // The logo file must exist in the startup folder, or Image.FromFile throws to the
             // caller.
-            return CombinImage(image, System.Windows.Forms.Application.StartupPath + @"\touxiang.png");
+            return CombinImage(image, System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "touxiang.png"));
 
         }
 
@@ -815,8 +815,7 @@ namespace ElectronicHealthCard
         {
 
 
-            string constr = "Data Source=(DESCRIPTION=(ADDRESS=(PROTOCOL=TCP)(HOST=192.168.2.53)(PORT=1521))" +
-                            "(CONNECT_DATA=(SERVICE_NAME=his)));User Id=your_user;Password=your_password";
+            string constr = System.Configuration.ConfigurationManager.ConnectionStrings["HIS"].ConnectionString;
 
             System.Data.OracleClient.OracleConnection con = new System.Data.OracleClient.OracleConnection(constr);
             con.Open();
