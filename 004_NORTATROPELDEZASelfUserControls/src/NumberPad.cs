@@ -223,7 +223,7 @@ namespace NORTATRO.PELDEZA.Self.UserControls
             }
             catch (Exception ex)
             {
-                maskTextBox1.Text = Str.Empty;
+                maskTextBox1.Text = string.Empty;
                 SelectIndex = 0;
                 SetFocus(SelectIndex);
                 // Errors are logged only in debug mode; otherwise the clear above is the only

@@ -153,7 +153,7 @@ namespace NORTATRO.PELDEZA.Self.UserControls.NewControls
            }
            catch (Exception ex)
            {
-               maskTextBox1.Text = Str.Empty;
+               maskTextBox1.Text = string.Empty;
                SelectIndex = 0;
                SetFocus(SelectIndex);
                if (GlobalVariables.Self.IsDebug)
