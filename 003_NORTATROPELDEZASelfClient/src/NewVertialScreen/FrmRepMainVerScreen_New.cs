@@ -10,10 +10,10 @@ using KanChang.Loger;
 using System.Configuration;
 using NORTATRO.PELDEZA.Client.BFL;
 using NORTATRO.PELDEZA.Drive.KMY350X;
-using NORTATRO.PELDEZA.Util;
+using Util;
 using System.Xml;
 using NORTATRO.PELDEZA.Model;
-using NORTATRO.PELDEZA.Drive.ElectronicHealthCard;
+using ElectronicHealthCard;
 using NORTATRO.PELDEZA.Drive.Dev.sbk1;
 
 namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
@@ -546,7 +546,7 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                             if (!Util.GlobalVariables.Self.Use_V81_Reader_Model || oReader_jkm == null) //原有的三方读卡器动态库的方式读卡
                             {
                                 Console.WriteLine("准备读取电子健康码内基本信息");
-                                ElectronicHealthCard dev = new ElectronicHealthCard();
+                                ECard dev = new ECard();
                                 string _msg = dev.getCardNo(content);
                                 if (!string.IsNullOrEmpty(_msg))
                                 {
@@ -867,7 +867,7 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
             Model.Self.ReturnSelfModel mds = selfBfl.GetSelfQueue(
                 new Model.Param
                 {
-                    DepartmentID = string.IsNullOrEmpty(NORTATRO.PELDEZA.Util.GlobalVariables.Self.SelfDepID) ? "All" : NORTATRO.PELDEZA.Util.GlobalVariables.Self.SelfDepID,
+                    DepartmentID = string.IsNullOrEmpty(Util.GlobalVariables.Self.SelfDepID) ? "All" : Util.GlobalVariables.Self.SelfDepID,
                     PatiInfoID = cardNo
                 });
             if (mds.IsSuccess)
@@ -876,7 +876,7 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                 // A successful lookup with no rows clears the message and opens no window.
                 if (mds.Rows != null && mds.Rows.Count != 0)
                 {
-                    FrmRepMessageVerScreen_New _fsm = new FrmRepMessageVerScreen_New(mds.Rows, mds.Info, cardNo);
+                    VerticalScreen.FrmReportMessgeVerticalScreen _fsm = new VerticalScreen.FrmReportMessgeVerticalScreen(mds.Rows, mds.Info, cardNo);
                     // The window is created before this check and may already be disposed by then,
                     // so ShowDialog is only called on a live form.
                     if (!_fsm.IsDisposed)
@@ -917,7 +917,7 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
             ConfigsBFL configsBll = new ConfigsBFL(true);
             LoginBFL loginBll = new LoginBFL();
             Param parm = new Param();
-            parm.DepartmentID = string.IsNullOrEmpty(NORTATRO.PELDEZA.Util.GlobalVariables.Self.SelfDepID) ? "" : NORTATRO.PELDEZA.Util.GlobalVariables.Self.SelfDepID;
+            parm.DepartmentID = string.IsNullOrEmpty(Util.GlobalVariables.Self.SelfDepID) ? "" : Util.GlobalVariables.Self.SelfDepID;
 
             backgroundImage = Properties.Resources.主界面;
             // A due time of 50 ms with period -1 gives a single callback, so the background image

@@ -351,7 +351,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                             if (!GlobalVariables.Self.Use_V81_Reader_Model)
                             {
                                 Console.WriteLine("准备读取电子健康码内基本信息");
-                                NORTATRO.PELDEZA.Drive.ElectronicHealthCard.ElectronicHealthCard _EHCard = new NORTATRO.PELDEZA.Drive.ElectronicHealthCard.ElectronicHealthCard();
+                                global::ElectronicHealthCard.ECard _EHCard = new global::ElectronicHealthCard.ECard();
                                 string card = _EHCard.getCardNo(name);
                                 if (!string.IsNullOrEmpty(card))
                                 {

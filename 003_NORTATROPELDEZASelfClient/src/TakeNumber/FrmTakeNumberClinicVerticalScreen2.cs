@@ -24,6 +24,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
         {
             InitializeComponent();
 			CreateButton(table1);
+			AddData();
             InitButton();
 
             // CreateShortcut catches its own errors and returns false. So exceptions here come
@@ -553,7 +554,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
         /// <param name="DoctorName"></param>
         /// <param name="WatingCount"></param>
         /// <param name="endtitle"></param>
-        private void Print(string RptFileName, string Title, string PrintQueueNo, string PatiName, string DetartmentName, string RoomName, string DoctorName, string WatingCount, string endtitle)
+        internal static void Print(string RptFileName, string Title, string PrintQueueNo, string PatiName, string DetartmentName, string RoomName, string DoctorName, string WatingCount, string endtitle)
         {
 			// Keys must match the parameter names used in the report file.
 			Dictionary<string, string> dicValue = new Dictionary<string, string>();

@@ -506,7 +506,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                             if (GlobalVariables.Self.Use_V81_Reader_Model == false || oReader_jkm == null)
                             {
                                 Console.WriteLine("准备读取电子健康码内基本信息");
-                                NORTATRO.PELDEZA.Drive.ElectronicHealthCard.ElectronicHealthCard EHCard = new NORTATRO.PELDEZA.Drive.ElectronicHealthCard.ElectronicHealthCard();
+                                global::ElectronicHealthCard.ECard EHCard = new global::ElectronicHealthCard.ECard();
                                 string cardNumber = EHCard.getCardNo(QRCode);
 
                                 if (!string.IsNullOrEmpty(cardNumber))

@@ -277,7 +277,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                 string Encrypt = InData + "|01|010102|" + row.queue.DepartmentID;
 
                 string ReStr = null;
-                Drive.ElectronicHealthCard.ElectronicHealthCard ElectronicHealthCard = new Drive.ElectronicHealthCard.ElectronicHealthCard();
+                global::ElectronicHealthCard.ECard ElectronicHealthCard = new global::ElectronicHealthCard.ECard();
                 if (ElectronicHealthCard.asynQRcodeStaticVerify(Encrypt, ref ReStr) == 1)
                 {
                     System.Console.WriteLine("上传数据成功！");
@@ -403,14 +403,14 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
             ReturnSelfModel value = new ReturnSelfModel();
             switch (otherBtn)
             {
-                case TableRow.OtherBtnChange.CheakIn:
+                case TableRow.OtherBtnChange.Report:
                     value = CheckIn(row);
                     break;
-                case TableRow.OtherBtnChange.Detail:
+                case TableRow.OtherBtnChange.Details:
                     value.QueueSum = selfBfl.GetSelfQueueNo(row.queue);
                     value.IsSuccess = true;
                     break;
-                case TableRow.OtherBtnChange.AgainCheckIn:
+                case TableRow.OtherBtnChange.Reunion:
                     value = Reunion(row);
                     break;
                 case TableRow.OtherBtnChange.Revisit:
