@@ -71,6 +71,19 @@ namespace StubServer
             }
         }
 
+        /// <summary>
+        /// 取查询串中的原始值（不做 URL 解码：ECard 发送的 Base64 种子未编码，'+' 须保留）
+        /// </summary>
+        private static string RawQueryValue(string query, string name)
+        {
+            foreach (string part in query.TrimStart('?').Split('&'))
+            {
+                if (part.StartsWith(name + "="))
+                    return part.Substring(name.Length + 1);
+            }
+            return null;
+        }
+
         private void Handle(HttpListenerContext context)
         {
             string reply;
@@ -81,13 +94,14 @@ namespace StubServer
                 using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                     body = reader.ReadToEnd();
                 string path = context.Request.Url.AbsolutePath;
+                Console.WriteLine(DateTime.Now.ToString("HH:mm:ss") + " " + context.Request.HttpMethod + " " + path);
                 object result;
                 lock (this)
                 {
                     if (path.StartsWith("/Self/", StringComparison.OrdinalIgnoreCase))
                         result = queue.Call(path.Substring(6), string.IsNullOrEmpty(body) ? new JObject() : JObject.Parse(body));
                     else
-                        result = platform.Call(path, context.Request.QueryString["data"], body);
+                        result = platform.Call(path, RawQueryValue(context.Request.Url.Query, "data"), body);
                 }
                 if (result == null)
                 {
@@ -106,6 +120,7 @@ namespace StubServer
             }
             byte[] data = Encoding.UTF8.GetBytes(reply);
             context.Response.StatusCode = status;
+            context.Response.KeepAlive = false;
             context.Response.ContentType = "application/json; charset=utf-8";
             context.Response.ContentLength64 = data.Length;
             context.Response.OutputStream.Write(data, 0, data.Length);
