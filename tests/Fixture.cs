@@ -33,6 +33,28 @@ namespace Tests
         }
 
         /// <summary>
+        /// 重启替身服务器，恢复种子数据
+        /// </summary>
+        public void Reset()
+        {
+            Server.Stop();
+            Server = new StubServer.Server(Port, Path.Combine(Dir, "seed.json"));
+            Server.Start();
+        }
+
+        /// <summary>
+        /// 设置小票打印机状态（替身读 cards/printer.txt），null 为正常
+        /// </summary>
+        public static void PrinterStatus(int? status)
+        {
+            string path = Path.Combine(Dir, "cards", "printer.txt");
+            if (status.HasValue)
+                File.WriteAllText(path, status.Value.ToString());
+            else
+                File.Delete(path);
+        }
+
+        /// <summary>
         /// 直接修改测试 HIS 数据库
         /// </summary>
         public static void Sql(string sql)

@@ -18,13 +18,13 @@ namespace StubServer
     public class Server
     {
         private readonly HttpListener listener = new HttpListener();
-        private readonly QueueService queue;
+        public readonly QueueService Queue;
         private readonly HealthCardPlatform platform;
 
         public Server(int port, string seedFile)
         {
             JObject seed = JObject.Parse(File.ReadAllText(seedFile, Encoding.UTF8));
-            queue = new QueueService(seed);
+            Queue = new QueueService(seed);
             platform = new HealthCardPlatform(seed);
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
@@ -99,7 +99,7 @@ namespace StubServer
                 lock (this)
                 {
                     if (path.StartsWith("/Self/", StringComparison.OrdinalIgnoreCase))
-                        result = queue.Call(path.Substring(6), string.IsNullOrEmpty(body) ? new JObject() : JObject.Parse(body));
+                        result = Queue.Call(path.Substring(6), string.IsNullOrEmpty(body) ? new JObject() : JObject.Parse(body));
                     else
                         result = platform.Call(path, RawQueryValue(context.Request.Url.Query, "data"), body);
                 }

@@ -4,11 +4,12 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace NORTATRO.PELDEZA.RptManager
 {
     /// <summary>
-    /// 小票打印：读取报表模板，把 [键] 换成参数值，用 PrintDocument 打印
+    /// 小票打印：读取报表模板，把 [键] 换成参数值（没有传入的键为空），用 PrintDocument 打印
     /// </summary>
     public class FastRpt
     {
@@ -34,7 +35,9 @@ namespace NORTATRO.PELDEZA.RptManager
                 StringBuilder text = new StringBuilder(File.ReadAllText(path, Encoding.UTF8));
                 foreach (KeyValuePair<string, string> p in parameters)
                     text.Replace("[" + p.Key + "]", p.Value ?? "");
-                string[] lines = text.ToString().Replace("\r", "").TrimEnd('\n').Split('\n');
+                //调用方没有传入的参数显示为空
+                string filled = Regex.Replace(text.ToString(), @"\[[A-Za-z]+\]", "");
+                string[] lines = filled.Replace("\r", "").TrimEnd('\n').Split('\n');
 
                 using (PrintDocument doc = new PrintDocument())
                 {

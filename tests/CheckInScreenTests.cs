@@ -1,0 +1,134 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NORTATRO.PELDEZA.Client.BFL;
+using NORTATRO.PELDEZA.Model;
+using NORTATRO.PELDEZA.Model.Self;
+using NORTATRO.PELDEZA.Self.Client;
+using NORTATRO.PELDEZA.Self.Client.NewVertialScreen;
+using NORTATRO.PELDEZA.Self.Client.VerticalScreen;
+using NORTATRO.PELDEZA.Self.UserControls;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("kiosk")]
+    public class CheckInScreenTests
+    {
+        private readonly SelfBFL bfl = new SelfBFL();
+
+        public CheckInScreenTests(KioskFixture fixture)
+        {
+            fixture.Reset();
+        }
+
+        private FrmReportMessgeVerticalScreen OpenList(string cardNo)
+        {
+            ReturnSelfModel m = bfl.GetSelfQueue(new Param { DepartmentID = "All", PatiInfoID = cardNo });
+            return new FrmReportMessgeVerticalScreen(m.Rows, m.Info, cardNo);
+        }
+
+        private static TableRow[] Rows(FrmReportMessgeVerticalScreen frm)
+        {
+            return KioskFixture.Field<Panel>(frm, "panelTable").Controls.OfType<TableRow>().ToArray();
+        }
+
+        [Fact]
+        public void EachRowButtonActsAndShowsPlacesAhead()
+        {
+            using (Dialogs dialogs = new Dialogs())
+            {
+                FrmReportMessgeVerticalScreen frm = OpenList("1002");
+                TableRow[] rows = Rows(frm);
+                Assert.Equal(new[] { "点击报到", "重新报到", "复诊" }, rows.Select(r => r.btn.Text));
+
+                DateTime start = DateTime.UtcNow.AddSeconds(-1);
+                KioskFixture.Click(rows[0].btn);
+                ReportSuccess checkIn = dialogs.Single<FrmReportSuccessVerticalScreen>().rs;
+                Assert.Equal("报到成功！", checkIn.Msg);
+                Assert.Equal("3", checkIn.QueueAheadSum);
+                Assert.Equal("15", checkIn.waitTime);
+                string ticket = ClientCoreTests.WaitForPdf(start, "N005");
+                Assert.Contains("李四", ticket);
+
+                KioskFixture.Click(rows[1].btn);
+                KioskFixture.Click(rows[2].btn);
+                ReportSuccess[] results = dialogs.Shown.OfType<FrmReportSuccessVerticalScreen>().Select(f => f.rs).ToArray();
+                Assert.Equal(new[] { "报到成功！", "报到成功！", "复诊成功！" }, results.Select(r => r.Msg));
+                Assert.Equal(new[] { "3", "1", "1" }, results.Select(r => r.QueueAheadSum));
+                Assert.Equal("拆线", results[1].Rsrct);
+            }
+        }
+
+        [Fact]
+        public void SingleRowActsAtOnceAndCheckInAllRefreshesTheList()
+        {
+            using (Dialogs dialogs = new Dialogs())
+            {
+                FrmReportMessgeVerticalScreen details = OpenList("1003");
+                ReportSuccess rs = dialogs.Single<FrmReportSuccessVerticalScreen>().rs;
+                Assert.Equal("详细信息：", rs.Msg);
+                Assert.Equal("2", rs.QueueAheadSum);
+
+                OpenList("1001");
+                Assert.Equal("报到成功！", dialogs.Shown.OfType<FrmReportSuccessVerticalScreen>().Last().rs.Msg);
+                Assert.Equal(1, bfl.GetSelfQueue(new Param { DepartmentID = "All", PatiInfoID = "1001" }).Rows[0].queue.StateID);
+
+                FrmReportMessgeVerticalScreen all = OpenList("1002");
+                KioskFixture.Click(KioskFixture.Field<Button>(all, "checkInALL"));
+                Assert.Equal(new[] { "详情", "重新报到", "复诊" }, Rows(all).Select(r => r.btn.Text));
+            }
+        }
+
+        [Fact]
+        public void SuccessScreenCanReturnToTheMainScreenAndTheListCountsDown()
+        {
+            KioskFixture.Setting("SingleRecordBackMainForm", "1");
+            try
+            {
+                using (Dialogs dialogs = new Dialogs(f => { if (f is FrmReportSuccessVerticalScreen) KioskFixture.Click(((FrmReportSuccessVerticalScreen)f).btnOk); }))
+                {
+                    Assert.True(OpenList("1003").IsDisposed);
+                }
+            }
+            finally
+            {
+                KioskFixture.Setting("SingleRecordBackMainForm", "0");
+            }
+            FrmReportMessgeVerticalScreen frm = OpenList("1002");
+            frm.ColseTime = 2;
+            DateTime start = DateTime.Now;
+            frm.ShowDialog();
+            Assert.InRange((DateTime.Now - start).TotalSeconds, 1, 10);
+        }
+
+        [Theory]
+        [InlineData(typeof(FrmReportMainVerticalScreen))]
+        [InlineData(typeof(FrmRepMainVerScreen_New))]
+        public void MainScreenLooksUpTheCardBeforeOpeningTheList(Type screen)
+        {
+            Form main = (Form)Activator.CreateInstance(screen);
+            Label txtMsg = KioskFixture.Field<Label>(main, "txtMsg");
+            using (Dialogs dialogs = new Dialogs())
+            {
+                Assert.True((bool)KioskFixture.Invoke(main, "Ok_Click", "1002"));
+                Assert.IsType<FrmReportMessgeVerticalScreen>(dialogs.Shown.Single());
+
+                Assert.False((bool)KioskFixture.Invoke(main, "Ok_Click", "8888"));
+                Assert.Equal("未查询到该卡号的患者信息", txtMsg.Text);
+
+                KioskFixture.PrinterStatus(56);
+                try
+                {
+                    Assert.False((bool)KioskFixture.Invoke(main, "Ok_Click", "1002"));
+                    Assert.Equal("打印机无纸,请联系管理员添加纸后报到", txtMsg.Text);
+                    Assert.Single(dialogs.Shown);
+                }
+                finally
+                {
+                    KioskFixture.PrinterStatus(null);
+                }
+            }
+        }
+    }
+}
