@@ -90,6 +90,23 @@ namespace Tests
                 {
                     Assert.True(OpenList("1003").IsDisposed);
                 }
+                //列表已模态显示：确定后列表自己关闭（超时才由测试关闭）
+                FrmReportMessgeVerticalScreen list = OpenList("1002");
+                bool forced = false;
+                using (Timer guard = new Timer { Interval = 10000 })
+                using (new Dialogs(f =>
+                {
+                    if (f == list)
+                        list.BeginInvoke(new Action(() => KioskFixture.Click(Rows(list)[1].btn)));
+                    else
+                        KioskFixture.Click(((FrmReportSuccessVerticalScreen)f).btnOk);
+                }, false))
+                {
+                    guard.Tick += (s, e) => { forced = true; list.Close(); };
+                    guard.Start();
+                    list.ShowDialog();
+                }
+                Assert.False(forced);
             }
             finally
             {

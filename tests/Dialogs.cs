@@ -6,14 +6,14 @@ using System.Windows.Forms;
 namespace Tests
 {
     /// <summary>
-    /// 处理被测界面弹出的模态窗口：记录下来，交给回调（默认直接关闭），避免测试挂起
+    /// 处理被测界面弹出的模态窗口：记录下来，交给回调（之后默认关闭它），避免测试挂起
     /// </summary>
     public class Dialogs : IDisposable
     {
         public readonly List<Form> Shown = new List<Form>();
         private readonly Timer timer = new Timer { Interval = 50 };
 
-        public Dialogs(Action<Form> onShown = null)
+        public Dialogs(Action<Form> onShown = null, bool close = true)
         {
             timer.Tick += (s, e) =>
             {
@@ -24,7 +24,7 @@ namespace Tests
                     Shown.Add(form);
                     if (onShown != null)
                         onShown(form);
-                    if (!form.IsDisposed && form.Visible)
+                    if (close && !form.IsDisposed && form.Visible)
                         form.Close();
                 }
             };

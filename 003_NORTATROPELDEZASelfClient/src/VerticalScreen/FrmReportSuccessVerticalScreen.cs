@@ -77,13 +77,18 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
 
         /// <summary>
         /// 关闭；开启 SingleRecordBackMainForm 时同时关闭队列列表，回到主界面
+        /// （列表已模态显示时关闭它以结束其 ShowDialog，尚未显示时释放它，主界面据 IsDisposed 不再显示）
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
             ColseTiemr.Stop();
             if (Util.GlobalVariables.Self.SingleRecordBackMainForm && frm != null && !frm.IsDisposed)
             {
-                frm.Dispose();
+                //本界面关闭、列表回到自己的模态循环后再关闭列表
+                if (frm.Modal)
+                    frm.BeginInvoke(new MethodInvoker(frm.Close));
+                else
+                    frm.Dispose();
             }
             this.Close();
         }
