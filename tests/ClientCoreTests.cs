@@ -102,7 +102,7 @@ namespace Tests
         /// </summary>
         public static string WaitForPdf(DateTime after, string expected)
         {
-            string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             for (int i = 0; i < 100; i++)
             {
                 FileInfo[] pdfs = Directory.Exists(dir) ? new DirectoryInfo(dir).GetFiles("*.pdf") : new FileInfo[0];
