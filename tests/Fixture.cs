@@ -23,7 +23,7 @@ namespace Tests
             Server.Start();
             File.Delete(Path.Combine(Dir, "his.db"));
             new System.Data.OracleClient.OracleConnection("Data Source=his.db").Close();
-            Sql("update com_dictionary set name = 'http://127.0.0.1:" + Port + "' where code = 'url'");
+            Sql("update com_dictionary set name = :value where code = 'url'", "http://127.0.0.1:" + Port);
             Directory.CreateDirectory(Path.Combine(Dir, "cards"));
         }
 
@@ -57,13 +57,16 @@ namespace Tests
         /// <summary>
         /// 直接修改测试 HIS 数据库
         /// </summary>
-        public static void Sql(string sql)
+        public static void Sql(string sql, string value = null)
         {
             using (SqliteConnection con = new SqliteConnection("Data Source=" + Path.Combine(Dir, "his.db")))
             {
                 con.Open();
                 using (SqliteCommand cmd = new SqliteCommand(sql, con))
+                {
+                    cmd.Parameters.Add(new SqliteParameter(":value", value));
                     cmd.ExecuteNonQuery();
+                }
             }
         }
 

@@ -62,7 +62,6 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                     SourceName = temp[4],
                     SourcePrefix = temp[5]
                 };
-                source.SourceID = source.SourceType == 2 ? source.RoomID : source.SourceType == 3 ? source.DocorID : source.DeptID;
 
                 RoundedButton btn = new RoundedButton();
                 btn.IsRoundCorner = true;
