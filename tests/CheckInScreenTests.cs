@@ -120,6 +120,39 @@ namespace Tests
         }
 
         [Theory]
+        [InlineData("Close")]
+        [InlineData("lblReturn")]
+        public void ReturnOnTheListBringsBackAMainScreenThatTakesTheNextCard(string control)
+        {
+            FrmReportMainVerticalScreen main = new FrmReportMainVerticalScreen();
+            NumberPad pad = KioskFixture.Field<NumberPad>(main, "numberPad_GZ1");
+            int lists = 0;
+            using (Dialogs dialogs = new Dialogs(f =>
+            {
+                //第一个列表点返回（或倒计时行），其余窗口直接关闭
+                if (f is FrmReportMessgeVerticalScreen && lists++ == 0)
+                    f.BeginInvoke(new Action(() => KioskFixture.Click(KioskFixture.Field<Control>(f, control))));
+                else
+                    f.BeginInvoke(new Action(f.Close));
+            }, false))
+            {
+                main.Show();
+                try
+                {
+                    Assert.True((bool)KioskFixture.Invoke(main, "Ok_Click", "1002"));
+                    Assert.True(main.Enabled);
+                    pad.maskTextBox1.Text = "1003";
+                    KioskFixture.Click(KioskFixture.Field<Control>(pad, "btnOk"));
+                    Assert.Equal("详细信息：", dialogs.Single<FrmReportSuccessVerticalScreen>().rs.Msg);
+                }
+                finally
+                {
+                    main.Close();
+                }
+            }
+        }
+
+        [Theory]
         [InlineData(typeof(FrmReportMainVerticalScreen))]
         [InlineData(typeof(FrmRepMainVerScreen_New))]
         public void MainScreenLooksUpTheCardBeforeOpeningTheList(Type screen)

@@ -492,16 +492,16 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
 
         private void Close_Click(object sender, EventArgs e)
         {
-            // The timer is stopped before Dispose so a pending tick cannot touch the disposed
-            // form.
+            // The timer is stopped before the form closes so a pending tick cannot close it again.
+            // Closed rather than disposed, so the main screen's ShowDialog returns.
             ColseTiemr.Stop();
-            this.Dispose();
+            base.Close();
         }
 
         private void lblReturn_Click(object sender, EventArgs e)
         {
             ColseTiemr.Stop();
-            this.Dispose();
+            base.Close();
         }
 
         private void checkInALL_Click(object sender, EventArgs e)
