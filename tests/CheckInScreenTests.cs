@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using NORTATRO.PELDEZA.Client.BFL;
@@ -149,6 +150,40 @@ namespace Tests
                 {
                     main.Close();
                 }
+            }
+        }
+
+        [Fact]
+        public void V81ReadersOnTheOldScreenTakeTurnsAtTheSharedLock()
+        {
+            FrmReportMainVerticalScreen main = new FrmReportMainVerticalScreen();
+            string[] cards = new[] { "v81_sfz.txt", "v81_sbk.txt" }.Select(n => Path.Combine(KioskFixture.Dir, "cards", n)).ToArray();
+            KioskFixture.Setting("IsShowSFZReadCard", "1");
+            KioskFixture.Setting("IsShowSBKReadCard", "1");
+            Util.GlobalVariables.Self.V81_ReaderModelName_For_sfz = "v81_sfz";
+            Util.GlobalVariables.Self.V81_ReaderModelName_For_sbk = "v81_sbk";
+            try
+            {
+                main.ThreadInit();
+                //两个读卡线程先各空读几轮，再同时插卡
+                System.Threading.Thread.Sleep(1500);
+                foreach (string card in cards)
+                    File.WriteAllText(card, "1009");
+                for (int i = 0; i < 50 && cards.Any(File.Exists); i++)
+                    System.Threading.Thread.Sleep(200);
+                Assert.False(cards.Any(File.Exists));
+                Assert.Equal("没有查询到该患者的排队信息", KioskFixture.Field<Label>(main, "txtMsg").Text);
+            }
+            finally
+            {
+                KioskFixture.Field<System.Threading.Thread>(main, "_listeningCardNo").Abort();
+                KioskFixture.Field<System.Threading.Thread>(main, "_listeningsbkCard").Abort();
+                KioskFixture.Setting("IsShowSFZReadCard", "0");
+                KioskFixture.Setting("IsShowSBKReadCard", "0");
+                Util.GlobalVariables.Self.V81_ReaderModelName_For_sfz = null;
+                Util.GlobalVariables.Self.V81_ReaderModelName_For_sbk = null;
+                foreach (string card in cards)
+                    File.Delete(card);
             }
         }
 

@@ -243,8 +243,15 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                             // happens this pass.
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
-                                oReader_Common.Init(ref msg_com, "");
-                                ret_com = oReader_Common.ReadCard("");
+                                try
+                                {
+                                    oReader_Common.Init(ref msg_com, "");
+                                    ret_com = oReader_Common.ReadCard("");
+                                }
+                                finally
+                                {
+                                    Monitor.Exit(_LockReadCard);
+                                }
                             }
                             // ResultCode 1 means a card was read. -1 is logged as no card found or
                             // a card inserted in the wrong position. Other codes are ignored.
@@ -322,11 +329,18 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                             Console.WriteLine("准备读取身份证基本信息(读卡模块v8.1)");
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
-                                oReader_sfz.Init(ref msg, "");
-                                ret = oReader_sfz.ReadCard("");
-                                // The reader is initialised and released on every pass, so no open
-                                // device handle carries over into the next poll.
-                                oReader_sfz.Destory(ref msg, "");
+                                try
+                                {
+                                    oReader_sfz.Init(ref msg, "");
+                                    ret = oReader_sfz.ReadCard("");
+                                    // The reader is initialised and released on every pass, so no open
+                                    // device handle carries over into the next poll.
+                                    oReader_sfz.Destory(ref msg, "");
+                                }
+                                finally
+                                {
+                                    Monitor.Exit(_LockReadCard);
+                                }
                             }
                             if (ret.ResultCode == 1)
                             {
@@ -385,9 +399,16 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                             Console.WriteLine("准备读取社保卡内基本信息(读卡模块v8.1)");
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
-                                oReader_sbk.Init(ref msg, "");
-                                ret = oReader_sbk.ReadCard("");
-                                oReader_sbk.Destory(ref msg, "");
+                                try
+                                {
+                                    oReader_sbk.Init(ref msg, "");
+                                    ret = oReader_sbk.ReadCard("");
+                                    oReader_sbk.Destory(ref msg, "");
+                                }
+                                finally
+                                {
+                                    Monitor.Exit(_LockReadCard);
+                                }
                             }
 
                             if (ret.ResultCode == 1)
@@ -453,9 +474,16 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                             Console.WriteLine("准备读取医保卡内基本信息(读卡模块v8.1)");
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
-                                oReader_ybk.Init(ref msg, "");
-                                ret = oReader_ybk.ReadCard("");
-                                oReader_ybk.Destory(ref msg, "");
+                                try
+                                {
+                                    oReader_ybk.Init(ref msg, "");
+                                    ret = oReader_ybk.ReadCard("");
+                                    oReader_ybk.Destory(ref msg, "");
+                                }
+                                finally
+                                {
+                                    Monitor.Exit(_LockReadCard);
+                                }
                             }
 
                             if (ret.ResultCode == 1)
@@ -520,9 +548,16 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                                 Console.WriteLine("准备读取电子健康码内基本信息(读卡模块v8.1)");
                                 if (Monitor.TryEnter(_LockReadCard, 3000))
                                 {
-                                    oReader_jkm.Init(ref msg, "");
-                                    ret = oReader_jkm.ReadCard(QRCode);
-                                    oReader_jkm.Destory(ref msg, "");
+                                    try
+                                    {
+                                        oReader_jkm.Init(ref msg, "");
+                                        ret = oReader_jkm.ReadCard(QRCode);
+                                        oReader_jkm.Destory(ref msg, "");
+                                    }
+                                    finally
+                                    {
+                                        Monitor.Exit(_LockReadCard);
+                                    }
                                 }
 
                                 if (ret.ResultCode == 1)
