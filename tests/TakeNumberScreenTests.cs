@@ -71,15 +71,21 @@ namespace Tests
         {
             FrmTakeNumberClinicVerticalScreen2 frm = new FrmTakeNumberClinicVerticalScreen2();
             Label txtMsg = KioskFixture.Field<Label>(frm, "txtMsg");
+            //成功取号会隐藏提示，之后的缺纸提示仍要显示出来
+            frm.Show();
+            KioskFixture.Click(Button(frm, "buttons1"));
+            Assert.False(txtMsg.Visible);
             KioskFixture.PrinterStatus(56);
             try
             {
                 KioskFixture.Click(Button(frm, "buttons1"));
+                Assert.True(txtMsg.Visible);
                 Assert.Equal("打印机无纸,请联系管理员添加纸后报到", txtMsg.Text);
             }
             finally
             {
                 KioskFixture.PrinterStatus(null);
+                frm.Close();
             }
 
             Util.GlobalVariables.Self.Unlimitedaccess = 1;
@@ -93,7 +99,7 @@ namespace Tests
             {
                 Util.GlobalVariables.Self.Unlimitedaccess = 0;
             }
-            Assert.Equal(0, Waiting("D10"));
+            Assert.Equal(1, Waiting("D10"));
         }
 
         [Fact]

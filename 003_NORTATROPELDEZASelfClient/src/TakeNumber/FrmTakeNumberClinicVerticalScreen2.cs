@@ -661,11 +661,13 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                     }
                     else
                     {
+                        txtMsg.Visible = true;
                         txtMsg.Text = "请扫码后取号";
                     }            
                 }
                 else
                 {
+                    txtMsg.Visible = true;
                     txtMsg.Text = "打印机无纸,请联系管理员添加纸后报到";
                 }
             }
