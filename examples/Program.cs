@@ -10,7 +10,8 @@ namespace Examples
 {
     /// <summary>
     /// 示例：mono Examples.exe ecard [证件号] [姓名] —— 依次调用 ECard 的各项操作；
-    /// mono Examples.exe tablerow1 —— 显示一个含三个项目的 TableRow1 窗口
+    /// mono Examples.exe tablerow1 —— 显示一个含三个项目的 TableRow1 窗口；
+    /// mono Examples.exe transconvert —— 用 Util.TransConvert 把一个对象转换为另一类型并打印结果
     /// </summary>
     public static class Program
     {
@@ -20,6 +21,11 @@ namespace Examples
             if (args.Length > 0 && args[0] == "tablerow1")
             {
                 ShowTableRow1();
+                return 0;
+            }
+            if (args.Length > 0 && args[0] == "transconvert")
+            {
+                ShowTransConvert();
                 return 0;
             }
             string certId = args.Length > 1 ? args[1] : "110101199001011234";
@@ -47,6 +53,23 @@ namespace Examples
         }
 
         /// <summary>
+        /// 转换一条报到记录：同名同类型的属性照抄，不同类的 Patient 逐个属性转换，类型不同的 QueueSum 不转换
+        /// </summary>
+        private static void ShowTransConvert()
+        {
+            CheckInRecord record = new CheckInRecord
+            {
+                DepartmentName = "内科",
+                QueueSum = 3,
+                Patient = new NORTATRO.PELDEZA.Model.Self.QueueInfo { Name = "李四", CardNo = "1002" }
+            };
+            CheckInView view = Util.TransConvert<CheckInRecord, CheckInView>.Trans(record);
+            Console.WriteLine("DepartmentName = " + view.DepartmentName);
+            Console.WriteLine("Patient.Name = " + view.Patient.Name + ", Patient.CardNo = " + view.Patient.CardNo);
+            Console.WriteLine("QueueSum = " + (view.QueueSum ?? "(null：int 与 string 类型不同，未转换)"));
+        }
+
+        /// <summary>
         /// 显示含三个检查项目的 TableRow1
         /// </summary>
         private static void ShowTableRow1()
@@ -63,5 +86,25 @@ namespace Examples
             form.Controls.Add(row);
             Application.Run(form);
         }
+    }
+
+    /// <summary>
+    /// 报到记录（TransConvert 示例的源类型）
+    /// </summary>
+    public class CheckInRecord
+    {
+        public string DepartmentName { get; set; }
+        public int QueueSum { get; set; }
+        public NORTATRO.PELDEZA.Model.Self.QueueInfo Patient { get; set; }
+    }
+
+    /// <summary>
+    /// 报到结果（TransConvert 示例的目标类型：QueueSum 类型不同，Patient 为另一个类）
+    /// </summary>
+    public class CheckInView
+    {
+        public string DepartmentName { get; set; }
+        public string QueueSum { get; set; }
+        public NORTATRO.PELDEZA.Model.Self.ReportSuccess Patient { get; set; }
     }
 }
