@@ -16,10 +16,12 @@ namespace Tests
     [Collection("kiosk")]
     public class CheckInScreenTests
     {
+        private readonly KioskFixture fixture;
         private readonly SelfBFL bfl = new SelfBFL();
 
         public CheckInScreenTests(KioskFixture fixture)
         {
+            this.fixture = fixture;
             fixture.Reset();
         }
 
@@ -78,6 +80,29 @@ namespace Tests
                 FrmReportMessgeVerticalScreen all = OpenList("1002");
                 KioskFixture.Click(KioskFixture.Field<Button>(all, "checkInALL"));
                 Assert.Equal(new[] { "详情", "重新报到", "复诊" }, Rows(all).Select(r => r.btn.Text));
+            }
+        }
+
+        [Fact]
+        public void CheckInPrintsTheSpecialFieldsAndSignsInAtHis()
+        {
+            KioskFixture.Setting("IsPrintSpecialField", "1");
+            try
+            {
+                DateTime start = DateTime.UtcNow.AddSeconds(-1);
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    OpenList("1001");
+                    Assert.Equal("报到成功！", dialogs.Single<FrmReportSuccessVerticalScreen>().rs.Msg);
+                }
+                string ticket = ClientCoreTests.WaitForPdf(start, "头孢克肟");
+                Assert.Contains("诊断：上呼吸道感染", ticket);
+                Assert.Matches(@"总次数：10\s+已执行：3\s+剩余：7", ticket);
+                Assert.Equal("1001", fixture.Server.Queue.WebSignIns.Single());
+            }
+            finally
+            {
+                KioskFixture.Setting("IsPrintSpecialField", "0");
             }
         }
 

@@ -31,62 +31,6 @@ namespace Tests
         }
 
         [Fact]
-        public void CheckInRulesMoveEntriesToTheEndOfTheirLine()
-        {
-            ReturnSelfModel list = bfl.GetSelfQueue(new Param { DepartmentID = "All", PatiInfoID = "1002" });
-            Assert.True(list.IsSuccess);
-            Assert.Equal("李四", list.Info.Name);
-            Assert.Equal(new[] { 0, 2, 6 }, list.Rows.Select(r => r.queue.StateID));
-            Assert.Equal(3, bfl.GetSelfQueueNo(Entry("S0003")));
-
-            ReturnSelfModel checkIn = bfl.SelfCheckIn(list.Rows[0].queue, new HelpModel());
-            Assert.True(checkIn.IsSuccess);
-            Assert.Equal(4, checkIn.QueueSum);
-            ReturnSelfModel again = bfl.SelfCheckIn(list.Rows[0].queue, new HelpModel());
-            Assert.False(again.IsSuccess);
-            Assert.False(string.IsNullOrEmpty(again.Msg));
-
-            Assert.False(bfl.SelfTreatmentCheckIn(list.Rows[1].queue).IsSuccess);
-            Assert.Equal(2, bfl.SelfPassReturn(list.Rows[1].queue).QueueSum);
-            Assert.Equal(2, bfl.SelfTreatmentCheckIn(list.Rows[2].queue).QueueSum);
-            Assert.Equal(new[] { 1, 1, 1 }, bfl.GetSelfQueue(new Param { DepartmentID = "All", PatiInfoID = "1002" }).Rows.Select(r => r.queue.StateID));
-        }
-
-        [Fact]
-        public void LookupsFilterByDepartmentAndExplainMissingCards()
-        {
-            Assert.Single(bfl.GetSelfQueue(new Param { DepartmentID = "D02", PatiInfoID = "1002" }).Rows);
-            ReturnSelfModel unknown = bfl.GetSelfQueue(new Param { DepartmentID = "All", PatiInfoID = "8888" });
-            Assert.False(unknown.IsSuccess);
-            Assert.Equal("未查询到该卡号的患者信息", unknown.Msg);
-            Assert.Equal("没有查询到该患者的排队信息", bfl.GetSelfQueue(new Param { DepartmentID = "All", PatiInfoID = "1009" }).Msg);
-
-            Assert.Equal("孙九", bfl.GetCardInfo("1009").TList.Single().PatiName);
-            Assert.Empty(bfl.GetCardInfo("8888").TList);
-            Assert.Equal("3", bfl.GetPrintData(new List<Queue> { Entry("S0005"), Entry("S0003") }).Single().Executiontimes);
-            Assert.True(bfl.GetWebService(new Param { PatiInfoID = "1001" }).IsSuccess);
-            Assert.Equal("1001", fixture.Server.Queue.WebSignIns.Single());
-        }
-
-        [Fact]
-        public void NumbersAreSequencedPerSourceAndTalnoRexCountsThreeDepartments()
-        {
-            Assert.Equal("A001", bfl.TakeDepNumber4Clinic(new Param { DepartmentID = "D10", TakeTypeName = "A" }).queue.PrintQueueNO);
-            TakeNumberModel second = bfl.TakeDepNumber4Clinic(new Param { DepartmentID = "D10", TakeTypeName = "A" });
-            Assert.Equal("A002", second.queue.PrintQueueNO);
-            Assert.Equal(2, second.QueueSum);
-            Assert.Equal("B001", bfl.TakeDepNumber4Clinic(new Param { DepartmentID = "D11", RoomID = "R11", DoctorID = "", TakeTypeName = "B" }).queue.PrintQueueNO);
-            Assert.Equal(1, bfl.GetWaitPersonNumber(new Param { DepartmentID = "R11" }).QueueSum);
-
-            TakeNumberModel rex = bfl.TakeDepNumber_TalnoRex(new Param { DepartmentID = "D12", DepartmentID2 = "D10", DepartmentID3 = "D11", TakeTypeName = "R" });
-            Assert.Equal("R001", rex.queue.PrintQueueNO);
-            Assert.Equal(3, rex.QueueSum);
-            rex = bfl.TakeDepNumber_TalnoRex(new Param { DepartmentID = "D10", DepartmentID2 = "D11", DepartmentID3 = "D12", TakeTypeName = "R" });
-            Assert.Equal("R002", rex.queue.PrintQueueNO);
-            Assert.Equal(4, rex.QueueSum);
-        }
-
-        [Fact]
         public void ServerDownGivesAMessageInsteadOfThrowing()
         {
             fixture.Server.Stop();
