@@ -1,10 +1,12 @@
+using System.Linq;
+using System.Reflection;
 using Util;
 using Xunit;
 
 namespace Tests
 {
-    public class Inner { public string Name { get; set; } }
-    public class InnerCopy { public string Name { get; set; } }
+    public class Inner { public string Name { get; set; } public Source Owner { get; set; } }
+    public class InnerCopy { public string Name { get; set; } public Target Owner { get; set; } }
     public class Source { public string Text { get; set; } public int Count { get; set; } public int Size { get; set; } public Inner Child { get; set; } }
     public class Target { public string Text { get; set; } public int Count { get; set; } public long Size { get; set; } public InnerCopy Child { get; set; } }
 
@@ -21,6 +23,26 @@ namespace Tests
             Assert.Null(GlobalVariables.Self.GetTakeNumberValue(0));
             Assert.Equal("3,D12,,DR12,刘主任,C", GlobalVariables.Self.GetTakeNumberValue("TakeNumber3"));
             Assert.Throws<System.Collections.Generic.KeyNotFoundException>(() => GlobalVariables.Self.GetTakeNumberValue("TakeNumber9"));
+        }
+
+        [Fact]
+        public void SwitchesAssignedInCodeAreReadBack()
+        {
+            foreach (PropertyInfo p in typeof(GlobalVariables.Self).GetProperties().Where(p => p.PropertyType == typeof(bool)))
+            {
+                try
+                {
+                    p.SetValue(null, true);
+                    Assert.True((bool)p.GetValue(null), p.Name);
+                    p.SetValue(null, false);
+                    Assert.False((bool)p.GetValue(null), p.Name);
+                }
+                finally
+                {
+                    //恢复为未赋值，重新读取配置
+                    typeof(GlobalVariables.Self).GetField("_" + p.Name, BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.IgnoreCase).SetValue(null, null);
+                }
+            }
         }
 
         [Theory]
@@ -62,6 +84,8 @@ namespace Tests
             Assert.Equal(2, target.Count);
             Assert.Equal(0L, target.Size);
             Assert.Equal("n", target.Child.Name);
+            Assert.Null(target.Child.Owner);
+            Assert.Null(TransConvert<Source, Target>.Trans(new Source { Text = "b" }).Child);
         }
     }
 }

@@ -289,7 +289,7 @@ namespace Util
 
 
 
-            private static bool _isDebug;
+            private static bool? _isDebug;
             /// <summary>
             /// 开启调试
             /// </summary>
@@ -297,9 +297,11 @@ namespace Util
             {
                 get
                 {
-                    // This reads the configuration on every get. The field is written on each read
-                    // but not used to answer the get.
-                    return _isDebug = Config.GetValue("IsDebug").ToBool();
+                    // Until a value is assigned, this reads the configuration on every get.
+                    if (_isDebug == null)
+                        return Config.GetValue("IsDebug").ToBool();
+                    else
+                        return _isDebug.Value;
                 }
                 set
                 {
@@ -429,7 +431,7 @@ namespace Util
                     if (_IsShowPrint == null)
                         return Config.GetValue("IsShowPrint").ToInt() == 1;
                     else
-                        return false;
+                        return _IsShowPrint.Value;
                 }
                 set
                 {
@@ -449,7 +451,7 @@ namespace Util
                     if (_IsCheckPrintState == null)
                         return Config.GetValue("IsCheckPrintState").ToInt() == 1;
                     else
-                        return false;
+                        return _IsCheckPrintState.Value;
                 }
                 set
                 {
@@ -492,7 +494,7 @@ namespace Util
                     if (_IsShowSFZReadCard == null)
                         return Config.GetValue("IsShowSFZReadCard").ToInt() == 1;
                     else
-                        return false;
+                        return _IsShowSFZReadCard.Value;
                 }
                 set
                 {
@@ -512,7 +514,7 @@ namespace Util
                     if (_IsShowSBKReadCard == null)
                         return Config.GetValue("IsShowSBKReadCard").ToInt() == 1;
                     else
-                        return false;
+                        return _IsShowSBKReadCard.Value;
                 }
                 set
                 {
@@ -531,7 +533,7 @@ namespace Util
                     if (_IsShowYBKReadCard == null)
                         return Config.GetValue("IsShowYBKReadCard").ToInt() == 1;
                     else
-                        return false;
+                        return _IsShowYBKReadCard.Value;
                 }
                 set
                 {
@@ -551,7 +553,7 @@ namespace Util
                     if (_IsShowEHReadCard == null)
                         return Config.GetValue("IsShowEHReadCard").ToInt() == 1;
                     else
-                        return false;
+                        return _IsShowEHReadCard.Value;
                 }
                 set
                 {
@@ -570,7 +572,7 @@ namespace Util
                     if (_IsShowCRD310ReadCard == null)
                         return Config.GetValue("IsShowCRD310ReadCard").ToInt() == 1;
                     else
-                        return false;
+                        return _IsShowCRD310ReadCard.Value;
                 }
                 set
                 {
@@ -589,7 +591,7 @@ namespace Util
                     if (_IsHideDeptAndRoom == null)
                         return Config.GetValue("IsHideDeptAndRoom").ToInt() == 1;
                     else
-                        return false;
+                        return _IsHideDeptAndRoom.Value;
                 }
                 set
                 {
@@ -608,7 +610,7 @@ namespace Util
                     if (_IsPrintSpecialField == null)
                         return Config.GetValue("IsPrintSpecialField").ToInt() == 1;
                     else
-                        return false;
+                        return _IsPrintSpecialField.Value;
                 }
                 set
                 {
@@ -712,7 +714,7 @@ namespace Util
                     if (_singleRecordBackMainForm == null)
                         return Config.GetValue("SingleRecordBackMainForm").ToInt() == 1;
                     else
-                        return false;
+                        return _singleRecordBackMainForm.Value;
                 }
                 set
                 {
@@ -819,7 +821,7 @@ namespace Util
                     if (_webST == null)
                         return Config.GetValue("webST").ToInt() == 1;
                     else
-                        return false;
+                        return _webST.Value;
                 }
                 set
                 {
@@ -876,7 +878,7 @@ namespace Util
                     if (_IsDongGuan == null)
                         return Config.GetValue("IsDongGuan").ToInt() == 1;
                     else
-                        return false;
+                        return _IsDongGuan.Value;
                 }
                 set
                 {
@@ -894,7 +896,7 @@ namespace Util
                     if (_showCheckIn == null)
                         return Config.GetValue("showCheckIn").ToInt() == 1;
                     else
-                        return false;
+                        return _showCheckIn.Value;
                 }
                 set
                 {
@@ -986,7 +988,7 @@ namespace Util
                             return true;
                         }
                     }
-                    return false;
+                    return _Use_V81_Reader_Model == true;
                 }
                 set
                 {
@@ -1285,7 +1287,7 @@ namespace Util
                     if (_IsShowReadCard_Common_v8_1 == null)
                         return Config.GetValue("IsShowReadCard_Common_v8_1").ToInt() == 1;
                     else
-                        return false;
+                        return _IsShowReadCard_Common_v8_1.Value;
                 }
                 set
                 {
@@ -1304,7 +1306,7 @@ namespace Util
                     if (_IsShowSBKReadCard_v8_1 == null)
                         return Config.GetValue("IsShowSBKReadCard_v8_1").ToInt() == 1;
                     else
-                        return false;
+                        return _IsShowSBKReadCard_v8_1.Value;
                 }
                 set
                 {
@@ -1324,7 +1326,7 @@ namespace Util
                     if (_IsShowJZKReadCard_v8_1 == null)
                         return Config.GetValue("IsShowJZKReadCard_v8_1").ToInt() == 1;
                     else
-                        return false;
+                        return _IsShowJZKReadCard_v8_1.Value;
                 }
                 set
                 {
@@ -1343,7 +1345,7 @@ namespace Util
                     if (_IsShowSFZReadCard_v8_1 == null)
                         return Config.GetValue("IsShowSFZReadCard_v8_1").ToInt() == 1;
                     else
-                        return false;
+                        return _IsShowSFZReadCard_v8_1.Value;
                 }
                 set
                 {
@@ -1447,7 +1449,7 @@ namespace Util
                     if (_IsTalnoRex == null)
                         return Config.GetValue("IsTalnoRex").ToInt() == 1;
                     else
-                        return false;
+                        return _IsTalnoRex.Value;
                 }
                 set
                 {

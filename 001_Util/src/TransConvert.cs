@@ -61,10 +61,12 @@ namespace Util
         /// <param name="parameterExpression">参数表达式</param>
         /// <param name="sourceType">转换对象类型</param>
         /// <param name="targetType">目标类型</param>
+        /// <param name="building">正在构造的外层目标类型</param>
         /// <returns>表达式</returns>
-        private static MemberInitExpression GetExpression(Expression parameterExpression, Type sourceType, Type targetType)
+        private static MemberInitExpression GetExpression(Expression parameterExpression, Type sourceType, Type targetType, HashSet<Type> building = null)
         {
             var memberBindingList = new List<MemberBinding>();
+            building = new HashSet<Type>(building ?? Enumerable.Empty<Type>()) { targetType };
 
             // Only writable target properties whose type is public are considered. Properties with
             // no matching source name are simply left at their default.
@@ -78,15 +80,16 @@ namespace Util
                 {
                     var property = Expression.Property(parameterExpression, sourceProperty);
                     // Two different class types are mapped member by member into a new nested
-                    // object instead of being assigned.
+                    // object instead of being assigned. A null source object gives a null target.
                     if (item.PropertyType.IsClass && sourceProperty.PropertyType.IsClass && item.PropertyType != sourceProperty.PropertyType)
                     {
-                        // A property whose type is the target type itself is skipped, which stops
-                        // endless recursion on self-referencing types.
-                        if (item.PropertyType != targetType)
+                        // A property whose type is the target type itself, or one of the target
+                        // types being built around it, is skipped, which stops endless recursion
+                        // on self-referencing and mutually referencing types.
+                        if (!building.Contains(item.PropertyType))
                         {
-                            var memberInit = GetExpression(property, sourceProperty.PropertyType, item.PropertyType);
-                            memberBindingList.Add(Expression.Bind(item, memberInit));
+                            var memberInit = GetExpression(property, sourceProperty.PropertyType, item.PropertyType, building);
+                            memberBindingList.Add(Expression.Bind(item, Expression.Condition(Expression.ReferenceEqual(property, Expression.Constant(null)), Expression.Constant(null, item.PropertyType), memberInit)));
                         }
                     }
                     else
