@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using ElectronicHealthCard;
 using Xunit;
 
@@ -56,7 +57,7 @@ namespace Tests
         public void SwitchOffAndWrongFieldCountAnswerWithoutCallingThePlatform()
         {
             string outData = "";
-            Assert.Equal(1, card.Ecardregister("01|1|2", ref outData));
+            Assert.Equal(-1, card.Ecardregister("01|1|2", ref outData));
             Assert.Equal("接口参数错误", outData);
             Assert.Equal(-1, card.QRcodeStaticApply("01|1", ref outData));
             Assert.Equal("传入参数错误", outData);
@@ -96,6 +97,22 @@ namespace Tests
             var image = card.createEwmImage("ABCDEF0123456789");
             Assert.Equal(82, image.Width);
             Assert.Equal(82, image.Height);
+            //65x65 的徽标也缩为 20x20，不遮住二维码
+            string logo = System.IO.Path.Combine(KioskFixture.Dir, "logo65.png");
+            using (Bitmap black = new Bitmap(65, 65))
+            {
+                using (Graphics g = Graphics.FromImage(black))
+                    g.Clear(Color.Black);
+                black.Save(logo);
+            }
+            Bitmap back = new Bitmap(82, 82);
+            using (Graphics g = Graphics.FromImage(back))
+                g.Clear(Color.White);
+            Bitmap combined = (Bitmap)ECard.CombinImage(back, logo);
+            Assert.Equal(Color.White.ToArgb(), combined.GetPixel(15, 15).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), combined.GetPixel(41, 41).ToArgb());
+            //种子的 Base64 含 '+'（"~~~" 编码为 "fn5+"），经 URL 编码后平台仍能解出
+            Assert.NotNull(card.getTerminalSecret("~~~~~~"));
             string secret = card.getSecret();
             Assert.InRange(secret.Length, 1, 15);
             Assert.NotEqual(secret, card.getSecret());

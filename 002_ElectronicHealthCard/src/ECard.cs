@@ -93,15 +93,17 @@ namespace ElectronicHealthCard
            
             try
             {
-                // The Base64 seed goes into the query string without URL encoding. '+', '/' and
-                // '=' in it are sent as they are.
+                // The Base64 seed is URL-encoded, so '+', '/' and '=' in it reach the platform as
+                // they are.
                 string seed = RTSeed(time);
-                string url = getParam("url", "healthParam") + "/HospitalRegSecret/GetRsa?data=" + seed;
+                string url = getParam("url", "healthParam") + "/HospitalRegSecret/GetRsa?data=" + Uri.EscapeDataString(seed);
                 System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.HttpWebRequest.Create(url);
                 req.Method = "GET";
                 System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)req.GetResponse();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream(), Encoding.UTF8);
                 string parms = sr.ReadToEnd().ToString(); 
+                sr.Close();
+                resp.Close();
                 return parms;
             }
             catch
@@ -128,6 +130,8 @@ namespace ElectronicHealthCard
                 System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)req.GetResponse();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream(), Encoding.UTF8);
                 string times = sr.ReadToEnd().ToString();
+                sr.Close();
+                resp.Close();
                 curTime = Newtonsoft.Json.JsonConvert.DeserializeObject<curTime>(times);
                 // Returns curTime.data, and this string is reused as the request time, the seed
                 // time and the signed time.
@@ -221,6 +225,9 @@ namespace ElectronicHealthCard
                         outstream = resp1.GetResponseStream();
                         reader = new System.IO.StreamReader(outstream, Encoding.UTF8);
                         outData = reader.ReadToEnd().ToString();
+                        reader.Close();
+                        resp.Close();
+                        resp1.Close();
                         Newtonsoft.Json.Linq.JObject p = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(outData);
                         // outData becomes result|data|message|mac. If one of those keys is missing
                         // the indexer gives null, the ToString call throws, and the method returns
@@ -243,9 +250,7 @@ namespace ElectronicHealthCard
                     {
                         outData = "接口参数错误";
                         WriteLog(inData, outData, "Register");
-                        // A parameter count error still returns 1 here, unlike the other
-                        // operations, which return -1.
-                        return 1;
+                        return -1;
                     }
 
                 }
@@ -328,6 +333,9 @@ namespace ElectronicHealthCard
                         outstream = resp1.GetResponseStream();
                         reader = new System.IO.StreamReader(outstream, Encoding.UTF8);
                         outData = reader.ReadToEnd().ToString();          
+                        reader.Close();
+                        resp.Close();
+                        resp1.Close();
                         string family="";
                         staticApplyOutdata data1 = Newtonsoft.Json.JsonConvert.DeserializeObject<staticApplyOutdata>(outData);
                         if (data1.family != null)
@@ -444,6 +452,9 @@ namespace ElectronicHealthCard
                         outstream = resp1.GetResponseStream();
                         reader = new System.IO.StreamReader(outstream, Encoding.UTF8);
                         outData = reader.ReadToEnd().ToString();
+                        reader.Close();
+                        resp.Close();
+                        resp1.Close();
                         staticVerifyOutdata data1 = Newtonsoft.Json.JsonConvert.DeserializeObject<staticVerifyOutdata>(outData);
                        
                         string cardInfo = "";
@@ -561,6 +572,9 @@ namespace ElectronicHealthCard
                         outstream = resp1.GetResponseStream();
                         reader = new System.IO.StreamReader(outstream, Encoding.UTF8);
                         outData = reader.ReadToEnd().ToString();
+                        reader.Close();
+                        resp.Close();
+                        resp1.Close();
                         Newtonsoft.Json.Linq.JObject p = (Newtonsoft.Json.Linq.JObject)Newtonsoft.Json.JsonConvert.DeserializeObject(outData);
                         outData = p["result"].ToString() + "|" + p["data"].ToString() + "|" + p["message"].ToString();
                         // Returns 1 whatever the platform result says, and this path writes no
@@ -626,15 +640,19 @@ namespace ElectronicHealthCard
         {   //从文件加载原图
             System.Drawing.Image img = System.Drawing.Image.FromFile(destImg);
             //判断中间图片尺寸是否符合  
-            if (img.Height != 65 || img.Width != 65)
+            if (img.Height != 20 || img.Width != 20)
             {//调整中间图片尺寸     
-                img = KiResizeImage(img, 20, 20, 0);
+                System.Drawing.Image logo = img;
+                img = KiResizeImage(logo, 20, 20, 0);
+                logo.Dispose();
             }
             //从指定二维码图片创建绘图面   
             System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(imgBack);
             g.DrawImage(imgBack, 0, 0, imgBack.Width, imgBack.Height);//绘制二维码底图  
             //计算中间图片位置   
             g.DrawImage(img, imgBack.Width / 2 - img.Width / 2, imgBack.Width / 2 - img.Width / 2, img.Width, img.Height);
+            g.Dispose();
+            img.Dispose();
             //回收中间图片占用内存    
             GC.Collect();
             return imgBack;
@@ -680,7 +698,7 @@ namespace ElectronicHealthCard
             strSources += "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
             //循环生成随机数
             for (int i = 0; i < 8; i++)
-                strrandChar += strSources.Substring(random.Next(0, strSources.Length - 1), 1);
+                strrandChar += strSources.Substring(random.Next(0, strSources.Length), 1);
             return strrandChar;
         }
         /// <summary>
@@ -830,10 +848,11 @@ namespace ElectronicHealthCard
         {
             // Looks up com_dictionary by code and type. If no row matches, it uses the row whose
             // code is 'default' for the same type, so MAC-keyed lookups fall back per terminal.
+            System.Data.OracleClient.OracleConnection con = null;
             try
             {
                 string sql = "select y.name from com_dictionary y where  y.code=:code and y.type=:type and y.valid_state=1  ";
-                System.Data.OracleClient.OracleConnection con = connection();
+                con = connection();
                 System.Data.OracleClient.OracleCommand cmd = new System.Data.OracleClient.OracleCommand();
                 cmd.Connection = con;
                 cmd.CommandText = sql;
@@ -841,7 +860,7 @@ namespace ElectronicHealthCard
                 cmd.Parameters.AddWithValue("type", (object)type ?? DBNull.Value);
                 string parm = ""; ;
                 // The query runs once to test for null and again to read the value. An exception
-                // leaves the connection open and returns "".
+                // returns "", and the connection is closed either way.
                 if (cmd.ExecuteOracleScalar() == null)
                 {
                     sql = "select y.name from com_dictionary y where  y.code='default' and y.type=:type and y.valid_state=1  ";
@@ -867,6 +886,11 @@ namespace ElectronicHealthCard
             {
                 return "";
             }
+            finally
+            {
+                if (con != null)
+                    con.Close();
+            }
 
         }
         /// <summary>
@@ -874,12 +898,13 @@ namespace ElectronicHealthCard
         /// </summary>
         public string getDepart(string departCode)
         {
+            System.Data.OracleClient.OracleConnection con = null;
             try
             {
                 // The SQL maps code 69 to 'A79' and otherwise prefixes 'A', so 12 becomes A12. If
                 // there is no row, null.ToString throws and the catch also returns A79.
                 string sql = "select decode (h.kzlcode,'69','A79','A'|| h.kzlcode) from kzl_match h where h.yytype='dept'and h.yycode=:code  ";
-                System.Data.OracleClient.OracleConnection con = connection();
+                con = connection();
                 System.Data.OracleClient.OracleCommand cmd = new System.Data.OracleClient.OracleCommand();
                 cmd.Connection = con;
                 cmd.CommandText = sql;
@@ -892,6 +917,11 @@ namespace ElectronicHealthCard
             catch
             {
                 return "A79";
+            }
+            finally
+            {
+                if (con != null)
+                    con.Close();
             }
 
         }
@@ -915,6 +945,7 @@ namespace ElectronicHealthCard
         /// </summary>
         public string getCardNo(string healthCardNo)
         {
+            System.Data.OracleClient.OracleConnection con = null;
             try
             {
                 // Input has the form prefix:cardno and the part after the first ':' is used.
@@ -927,7 +958,7 @@ namespace ElectronicHealthCard
                 }
 
                 string sql = "select d.card_no from fin_opb_accountcard d where d.markno=:markno and d.type=3 and d.state=1  ";
-                System.Data.OracleClient.OracleConnection con = connection();
+                con = connection();
                 System.Data.OracleClient.OracleCommand cmd = new System.Data.OracleClient.OracleCommand();
                 cmd.Connection = con;
                 cmd.CommandText = sql;
@@ -941,18 +972,24 @@ namespace ElectronicHealthCard
             {
                 return "";
             }
+            finally
+            {
+                if (con != null)
+                    con.Close();
+            }
 
         }
         #endregion
         #region 获取是否开启
         public string getContorl( )
         {
+            System.Data.OracleClient.OracleConnection con = null;
             try
             {
                 // Switch value: "-1" maps to "0" (off), other values pass through, and callers
                 // treat only "1" as on. A database failure also gives "0".
                 string sql = "select t.control_value  from com_controlargument t where t.control_code = 'healthcardflag'  ";
-                System.Data.OracleClient.OracleConnection con = connection();
+                con = connection();
                 System.Data.OracleClient.OracleCommand cmd = new System.Data.OracleClient.OracleCommand();
                 cmd.Connection = con;
                 cmd.CommandText = sql;
@@ -973,6 +1010,11 @@ namespace ElectronicHealthCard
             catch
             {
                 return "0";
+            }
+            finally
+            {
+                if (con != null)
+                    con.Close();
             }
 
         }

@@ -21,6 +21,8 @@ namespace ElectronicHealthCard
             System.Net.HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
             System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream(), Encoding.UTF8);
             string aa = sr.ReadToEnd();
+            sr.Close();
+            resp.Close();
             // Json.NET matches properties case-insensitively, so access_token and expires_in map
             // to access_Token and expires_In.
             aa aaa = Newtonsoft.Json.JsonConvert.DeserializeObject<aa>(aa);

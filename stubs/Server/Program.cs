@@ -71,19 +71,6 @@ namespace StubServer
             }
         }
 
-        /// <summary>
-        /// 取查询串中的原始值（不做 URL 解码：ECard 发送的 Base64 种子未编码，'+' 须保留）
-        /// </summary>
-        private static string RawQueryValue(string query, string name)
-        {
-            foreach (string part in query.TrimStart('?').Split('&'))
-            {
-                if (part.StartsWith(name + "="))
-                    return part.Substring(name.Length + 1);
-            }
-            return null;
-        }
-
         private void Handle(HttpListenerContext context)
         {
             string reply;
@@ -101,7 +88,7 @@ namespace StubServer
                     if (path.StartsWith("/Self/", StringComparison.OrdinalIgnoreCase))
                         result = Queue.Call(path.Substring(6), string.IsNullOrEmpty(body) ? new JObject() : JObject.Parse(body));
                     else
-                        result = platform.Call(path, RawQueryValue(context.Request.Url.Query, "data"), body);
+                        result = platform.Call(path, context.Request.QueryString["data"], body);
                 }
                 if (result == null)
                 {
@@ -120,7 +107,6 @@ namespace StubServer
             }
             byte[] data = Encoding.UTF8.GetBytes(reply);
             context.Response.StatusCode = status;
-            context.Response.KeepAlive = false;
             context.Response.ContentType = "application/json; charset=utf-8";
             context.Response.ContentLength64 = data.Length;
             context.Response.OutputStream.Write(data, 0, data.Length);
