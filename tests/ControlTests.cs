@@ -56,6 +56,16 @@ namespace Tests
         }
 
         [Fact]
+        public void NumberPadSurvivesBeingShrunkToNothing()
+        {
+            //窗体最小化时键盘尺寸为 0，字号不能随之为 0
+            NumberPad pad = new NumberPad();
+            pad.Height = 0;
+            pad.Size = new System.Drawing.Size(500, 400);
+            Assert.True(KioskFixture.Field<Label>(pad, "Butt1").Font.Size > 0);
+        }
+
+        [Fact]
         public void NumberPadNewTypesDeletesClearsAndConfirms()
         {
             List<string> seen = new List<string>();

@@ -105,7 +105,10 @@ namespace NORTATRO.PELDEZA.Self.UserControls
         private void NumberPad_Resize(object sender, EventArgs e)
         {
             // Fonts follow key size: a digit key 76 high gets 76 × 0.43 = 32.68 pt. A zero height
-            // or width would give a size of 0, which the Font constructor rejects.
+            // or width (a minimised form) would give a size of 0, which the Font constructor
+            // rejects, so the fonts are then left as they are.
+            if (Width == 0 || Height == 0)
+                return;
             for (int i = 0; i <= 9; i++)
             {
                 GetButt(i).Font = new System.Drawing.Font(GetButt(i).Font.FontFamily, GetButt(i).Height * 0.43f);

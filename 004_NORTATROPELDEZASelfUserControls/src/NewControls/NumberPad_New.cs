@@ -65,6 +65,9 @@ namespace NORTATRO.PELDEZA.Self.UserControls.NewControls
        #region Method
        private void NumberPad_Resize(object sender, EventArgs e)
        {
+           // A zero size (a minimised form) would give font size 0, which Font rejects.
+           if (Width == 0 || Height == 0)
+               return;
            for (int i = 0; i <= 9;i++)
            GetButt(i).Font = new Font(GetButt(i).Font.FontFamily, GetButt(i).Height * 0.43F);
            
