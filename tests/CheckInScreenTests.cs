@@ -60,6 +60,14 @@ namespace Tests
                 Assert.Equal(new[] { "报到成功！", "报到成功！", "复诊成功！" }, results.Select(r => r.Msg));
                 Assert.Equal(new[] { "3", "1", "1" }, results.Select(r => r.QueueAheadSum));
                 Assert.Equal("拆线", results[1].Rsrct);
+
+                //再点一次：服务端拒绝报到，不打印小票（之后 1001 的小票打出时，其前的任务也已完成）
+                DateTime again = DateTime.UtcNow;
+                KioskFixture.Click(rows[0].btn);
+                Assert.IsType<FrmTipMsg>(dialogs.Shown.Last());
+                OpenList("1001");
+                Assert.NotNull(ClientCoreTests.WaitForPdf(again, "张三"));
+                Assert.Single(ClientCoreTests.PdfsSince(again));
             }
         }
 
@@ -178,10 +186,13 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void V81ReadersOnTheOldScreenTakeTurnsAtTheSharedLock()
+        [Theory]
+        [InlineData(typeof(FrmReportMainVerticalScreen))]
+        [InlineData(typeof(FrmRepMainVerScreen_New))]
+        public void V81ReadersTakeTurnsAtTheSharedLockAndAMissedTurnReadsNoOldCard(Type screen)
         {
-            FrmReportMainVerticalScreen main = new FrmReportMainVerticalScreen();
+            Form main = (Form)Activator.CreateInstance(screen);
+            Label txtMsg = KioskFixture.Field<Label>(main, "txtMsg");
             string[] cards = new[] { "v81_sfz.txt", "v81_sbk.txt" }.Select(n => Path.Combine(KioskFixture.Dir, "cards", n)).ToArray();
             KioskFixture.Setting("IsShowSFZReadCard", "1");
             KioskFixture.Setting("IsShowSBKReadCard", "1");
@@ -189,7 +200,7 @@ namespace Tests
             Util.GlobalVariables.Self.V81_ReaderModelName_For_sbk = "v81_sbk";
             try
             {
-                main.ThreadInit();
+                KioskFixture.Invoke(main, "ThreadInit");
                 //两个读卡线程先各空读几轮，再同时插卡
                 System.Threading.Thread.Sleep(1500);
                 foreach (string card in cards)
@@ -197,7 +208,14 @@ namespace Tests
                 for (int i = 0; i < 50 && cards.Any(File.Exists); i++)
                     System.Threading.Thread.Sleep(200);
                 Assert.False(cards.Any(File.Exists));
-                Assert.Equal("没有查询到该患者的排队信息", KioskFixture.Field<Label>(main, "txtMsg").Text);
+                Assert.Equal("没有查询到该患者的排队信息", txtMsg.Text);
+
+                //读卡锁被占用超过 3 秒：这一轮没有读卡，不能再拿上一张卡去查询
+                txtMsg.Text = "";
+                lock (screen.GetField("_LockReadCard", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null))
+                    System.Threading.Thread.Sleep(3500);
+                System.Threading.Thread.Sleep(500);
+                Assert.Equal("", txtMsg.Text);
             }
             finally
             {
@@ -210,6 +228,51 @@ namespace Tests
                 foreach (string card in cards)
                     File.Delete(card);
             }
+        }
+
+        /// <summary>
+        /// 输入框里的健康码由健康码读卡线程读取：窗口只弹一次、在界面线程上弹出，之后输入框清空；读卡线程是后台线程
+        /// </summary>
+        internal static void HealthCodeInTheBoxIsHandledOnceOnTheUiThread(Form main, string code, int windows)
+        {
+            TextBox box = KioskFixture.Field<TextBox>(KioskFixture.Field<UserControl>(main, "numberPad_GZ1"), "maskTextBox1");
+            bool onUiThread = true;
+            KioskFixture.Setting("IsShowEHReadCard", "1");
+            Util.GlobalVariables.Self.V81_ReaderModelName_For_jkm = "v81_jkm";
+            using (Dialogs dialogs = new Dialogs(f => onUiThread &= !f.InvokeRequired))
+            {
+                try
+                {
+                    main.Show();
+                    Assert.True(KioskFixture.Field<System.Threading.Thread>(main, "_listeningEHCard").IsBackground);
+                    box.Text = code;
+                    DateTime until = DateTime.Now.AddSeconds(4);
+                    while (DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.Equal(windows, dialogs.Shown.Count);
+                    Assert.True(onUiThread);
+                    Assert.Equal("", box.Text);
+                }
+                finally
+                {
+                    KioskFixture.Field<System.Threading.Thread>(main, "_listeningEHCard").Abort();
+                    main.Close();
+                    KioskFixture.Setting("IsShowEHReadCard", "0");
+                    Util.GlobalVariables.Self.V81_ReaderModelName_For_jkm = null;
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData(typeof(FrmReportMainVerticalScreen))]
+        [InlineData(typeof(FrmRepMainVerScreen_New))]
+        public void HealthCodeOpensTheListOnce(Type screen)
+        {
+            //1003 只有一条排队记录：详细信息窗口，然后是列表
+            HealthCodeInTheBoxIsHandledOnceOnTheUiThread((Form)Activator.CreateInstance(screen), "1003", 2);
         }
 
         [Theory]

@@ -42,15 +42,23 @@ namespace Tests
         }
 
         /// <summary>
+        /// after 之后 CUPS-PDF 输出的 PDF
+        /// </summary>
+        public static FileInfo[] PdfsSince(DateTime after)
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            FileInfo[] pdfs = Directory.Exists(dir) ? new DirectoryInfo(dir).GetFiles("*.pdf") : new FileInfo[0];
+            return pdfs.Where(f => f.LastWriteTimeUtc >= after && f.Length > 0).ToArray();
+        }
+
+        /// <summary>
         /// 等待 CUPS-PDF 输出含有 expected 的新 PDF（打印是异步的），返回其文本，超时返回 null
         /// </summary>
         public static string WaitForPdf(DateTime after, string expected)
         {
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             for (int i = 0; i < 100; i++)
             {
-                FileInfo[] pdfs = Directory.Exists(dir) ? new DirectoryInfo(dir).GetFiles("*.pdf") : new FileInfo[0];
-                foreach (FileInfo pdf in pdfs.Where(f => f.LastWriteTimeUtc >= after && f.Length > 0))
+                foreach (FileInfo pdf in PdfsSince(after))
                 {
                     Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf.FullName + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
                     string text = p.StandardOutput.ReadToEnd();

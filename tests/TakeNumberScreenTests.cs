@@ -125,5 +125,11 @@ namespace Tests
             KioskFixture.Invoke(main, "Ok_Click", "8888");
             Assert.Equal("卡号没有查询到有效信息，不能操作取号！", main.txtMsg.Text);
         }
+
+        [Fact]
+        public void HealthCodeOpensTheTakeNumberWindowOnce()
+        {
+            CheckInScreenTests.HealthCodeInTheBoxIsHandledOnceOnTheUiThread(new FrmTakeNumberByReadCard(), "1003", 1);
+        }
     }
 }

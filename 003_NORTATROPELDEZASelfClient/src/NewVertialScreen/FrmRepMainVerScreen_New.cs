@@ -191,30 +191,30 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                 NORTATRO.PELDEZA.Drive.BaseIntf.ReaderBase.CreateReader(ref oReader_Common, GlobalVariables.Self.V81_ReaderModelName_For_Common);
             }
             // A thread is started only for each reader type turned on in the settings. Each one
-            // loops forever with a 500 ms pause.
+            // loops forever with a 500 ms pause, in the background so the process can exit.
             if (Util.GlobalVariables.Self.IsShowSFZReadCard)
             {
-                _listeningCardNo = new Thread(_listeningCardIdTimer_Tick);
+                _listeningCardNo = new Thread(_listeningCardIdTimer_Tick) { IsBackground = true };
                 _listeningCardNo.Start();
             }
             if (Util.GlobalVariables.Self.IsShowSBKReadCard)
             {
-                _listeningsbkCard = new Thread(_listeningsbkCardTimer_Tick);
+                _listeningsbkCard = new Thread(_listeningsbkCardTimer_Tick) { IsBackground = true };
                 _listeningsbkCard.Start();
             }
             if (Util.GlobalVariables.Self.IsShowYBKReadCard)
             {
-                _listeningybkCard = new Thread(_listeningybkCardTimer_Tick);
+                _listeningybkCard = new Thread(_listeningybkCardTimer_Tick) { IsBackground = true };
                 _listeningybkCard.Start();
             }
             if (Util.GlobalVariables.Self.IsShowEHReadCard)
             {
-                _listeningEHCard = new Thread(_listeningEHCardTimer_Tick);
+                _listeningEHCard = new Thread(_listeningEHCardTimer_Tick) { IsBackground = true };
                 _listeningEHCard.Start();
             }
             if (Util.GlobalVariables.Self.IsShowReadCard_Common_v8_1)
             {
-                _listeningCommonCard = new Thread(_listeningCommonCardTimer_Tick);
+                _listeningCommonCard = new Thread(_listeningCommonCardTimer_Tick) { IsBackground = true };
                 _listeningCommonCard.Start();
             }
             _clearMemory = new Thread(ClearMemory);
@@ -244,6 +244,7 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                             Console.WriteLine("准备读取社保卡或4442卡或身份证基本信息(读卡模块v8.1)");
                             // The lock is shared by every v8.1 reader. If it is not free within
                             // 3000 ms, this pass does not call the reader at all.
+                            rm = new Drive.BaseIntf.ReaderModel();
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
                                 try
@@ -339,6 +340,7 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                         else
                         {
                             Console.WriteLine("准备读取身份证基本信息(读卡模块v8.1)");
+                            rm = new Drive.BaseIntf.ReaderModel();
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
                                 try
@@ -408,6 +410,7 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                         else
                         {
                             Console.WriteLine("准备读取社保卡内基本信息(读卡模块v8.1)");
+                            rm = new Drive.BaseIntf.ReaderModel();
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
                                 try
@@ -480,6 +483,7 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                         else
                         {
                             Console.WriteLine("准备读取医保卡内基本信息(读卡模块v8.1)");
+                            rm = new Drive.BaseIntf.ReaderModel();
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
                                 try
@@ -553,11 +557,13 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                                     Console.WriteLine("读取电子健康码内基本信息成功！" + _msg);
 
                                     Ok_Click(_msg);
+                                    Invoke((MethodInvoker)numberPad_GZ1.maskTextBox1.Clear);
                                 }
                             }
                             else
                             {
                                 Console.WriteLine("准备读取电子健康码内基本信息(读卡模块v8.1)");
+                                rm = new Drive.BaseIntf.ReaderModel();
                                 if (Monitor.TryEnter(_LockReadCard, 3000))
                                 {
                                     try
@@ -577,6 +583,7 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                                 {
                                     Console.WriteLine("读取电子健康码内基本信息成功！！(读卡模块v8.1)卡号为：" + rm.IDCardNo);
                                     Ok_Click(rm.IDCardNo);
+                                    Invoke((MethodInvoker)numberPad_GZ1.maskTextBox1.Clear);
                                 }
 
                             }
@@ -850,6 +857,10 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
         /// <returns></returns>
         private bool Ok_Click(string cardNo)
         {
+            // A reader thread hands the number to the UI thread, which owns the labels and the
+            // window, and waits there until the window closes.
+            if (InvokeRequired)
+                return (bool)Invoke(new Func<string, bool>(Ok_Click), cardNo);
             #region [检查纸张情况]
             // The printer is checked before the queue lookup. When it is not ready, its message is
             // shown and no lookup is made.
@@ -884,9 +895,9 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                         // The keypad text is passed along as well as the card number, even when
                         // the card came from a reader.
                         _fsm.InData = numberPad_GZ1.maskTextBox1.Text;
-                        // ShowDialog blocks the listener thread that called Ok_Click. Its busy
-                        // flags stay set until the window closes, so no other reader starts a read
-                        // in the meantime.
+                        // ShowDialog blocks until the window closes, and so does the listener
+                        // thread waiting on Ok_Click. Its busy flags stay set until then, so no
+                        // other reader starts a read in the meantime.
                         _fsm.ShowDialog();
                     }
                 }

@@ -124,8 +124,8 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 
         /// <summary>
         /// The v8.1 readers must be created before any loop starts, because the loops call them on
-        /// their first pass. One thread is started per enabled reader. The loops never return, and
-        /// the threads are created as foreground threads.
+        /// their first pass. One thread is started per enabled reader. The loops never return, so
+        /// the threads are created as background threads.
         /// </summary>
         public void ThreadInit()
         {
@@ -139,22 +139,22 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             }
             if (GlobalVariables.Self.IsShowSFZReadCard)
             {
-                _listeningCardNo = new Thread(_listeningCardIdTimer_Tick);
+                _listeningCardNo = new Thread(_listeningCardIdTimer_Tick) { IsBackground = true };
                 _listeningCardNo.Start();
             }
             if (GlobalVariables.Self.IsShowSBKReadCard)
             {
-                _listeningsbkCard = new Thread(_listeningsbkCardTimer_Tick);
+                _listeningsbkCard = new Thread(_listeningsbkCardTimer_Tick) { IsBackground = true };
                 _listeningsbkCard.Start();
             }
             if (GlobalVariables.Self.IsShowYBKReadCard)
             {
-                _listeningybkCard = new Thread(_listeningybkCardTimer_Tick);
+                _listeningybkCard = new Thread(_listeningybkCardTimer_Tick) { IsBackground = true };
                 _listeningybkCard.Start();
             }            
             if (GlobalVariables.Self.IsShowEHReadCard)
             {
-                _listeningEHCard = new Thread(_listeningEHCardTimer_Tick);
+                _listeningEHCard = new Thread(_listeningEHCardTimer_Tick) { IsBackground = true };
                 _listeningEHCard.Start();
             }            
         }
@@ -358,6 +358,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                                     Console.WriteLine("读取电子健康码内基本信息成功！" + card);
 
                                     Ok_Click(card);
+                                    Invoke((MethodInvoker)numberPad_GZ1.maskTextBox1.Clear);
                                 }
                             }
                             else
@@ -368,6 +369,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                                 {
                                     Console.WriteLine("读取电子健康码内基本信息成功！！(读卡模块v8.1)卡号为：" + temp.IDCardNo);
                                     Ok_Click(temp.IDCardNo);
+                                    Invoke((MethodInvoker)numberPad_GZ1.maskTextBox1.Clear);
                                 }
                             }
                         }
@@ -618,6 +620,10 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 		/// </summary>
 		private bool Ok_Click(string cardNo)
 		{
+			// A reader thread hands the number to the UI thread, which owns the labels and the
+			// dialog, and waits there until the dialog closes.
+			if (InvokeRequired)
+				return (bool)Invoke(new Func<string, bool>(Ok_Click), cardNo);
 			if (GlobalVariables.Self.IsShowPrint)
 			{
 				ReturnSelfModel p = PrinterHelper.getPrintState();
@@ -635,8 +641,8 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 				{
 					txtMsg.Text = string.Empty;
 					FrmTakeNumberMessge f = new FrmTakeNumberMessge(rs.TList[0].PatiID, rs.TList[0].PatiName);
-					// ShowDialog blocks the calling thread until the dialog closes. When a reader
-					// loop called this, that loop's finally has not yet run, so all four busy
+					// ShowDialog blocks until the dialog closes. When a reader loop called this,
+					// it waits in Invoke and its finally has not yet run, so all four busy
 					// flags stay set and every reader loop pauses until the dialog is closed.
 					f.ShowDialog();
 				}

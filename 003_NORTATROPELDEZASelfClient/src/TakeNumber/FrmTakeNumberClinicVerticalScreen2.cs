@@ -218,7 +218,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 		{
 			// Children are disposed, not only removed, so a rebuild does not keep their handles
 			// alive.
-			foreach (Control control in panel_box.Controls)
+			foreach (Control control in panel_box.Controls.Cast<Control> ().ToList ())
 				control.Dispose ();
 
 			panel_box.Controls.Clear ();
@@ -636,11 +636,10 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                             Num = selfBfl.TakeDepNumber4Clinic(param);
                         }                       
                         RoundedButton btn = (sender as RoundedButton);
-                        // The label is rewritten with the returned QueueSum before success is
-                        // checked, so it changes on a failed take too.
-                        btn.Text = num4.SourceName + Environment.NewLine + "(等候人数：" + Num.QueueSum + ")";
                         if (Num.IsSuccess)
                         {
+                            // Only a successful take rewrites the label with the returned QueueSum.
+                            btn.Text = num4.SourceName + Environment.NewLine + "(等候人数：" + Num.QueueSum + ")";
                             if (Unlimitedaccess != 0)
                             {
                                 for (int i = 0; i < buttons.Length; i++)

@@ -186,31 +186,30 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
             }
             if (GlobalVariables.Self.IsShowSFZReadCard)
             {
-                // Each listener is a foreground thread with an endless loop. Since new Thread is
-                // foreground by default, these threads keep the process alive after the form
-                // closes.
-                _listeningCardNo = new System.Threading.Thread(this._listeningCardIdTimer_Tick);
+                // Each listener is a background thread with an endless loop, so the process
+                // still exits when the form closes.
+                _listeningCardNo = new System.Threading.Thread(this._listeningCardIdTimer_Tick) { IsBackground = true };
                 _listeningCardNo.Start();
             }
             if (GlobalVariables.Self.IsShowSBKReadCard)
             {
-                _listeningsbkCard = new System.Threading.Thread(this._listeningsbkCardTimer_Tick);
+                _listeningsbkCard = new System.Threading.Thread(this._listeningsbkCardTimer_Tick) { IsBackground = true };
                 _listeningsbkCard.Start();
             }
             if (GlobalVariables.Self.IsShowYBKReadCard)
             {
-                _listeningybkCard = new Thread(this._listeningybkCardTimer_Tick);
+                _listeningybkCard = new Thread(this._listeningybkCardTimer_Tick) { IsBackground = true };
                 _listeningybkCard.Start();
             }
             if (GlobalVariables.Self.IsShowEHReadCard)
             {
-                _listeningEHCard = new Thread(_listeningEHCardTimer_Tick);
+                _listeningEHCard = new Thread(_listeningEHCardTimer_Tick) { IsBackground = true };
                 _listeningEHCard.Start();
             }
 
             if (GlobalVariables.Self.IsShowReadCard_Common_v8_1)
             {
-                _listeningCommonCard = new System.Threading.Thread(this._listeningCommonCardTimer_Tick);
+                _listeningCommonCard = new System.Threading.Thread(this._listeningCommonCardTimer_Tick) { IsBackground = true };
                 _listeningCommonCard.Start();
             }
 
@@ -241,6 +240,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                             Console.WriteLine("准备读取社保卡或4442卡或身份证基本信息(读卡模块v8.1)");
                             // Waits at most 3 s for the shared reader lock. On timeout no read
                             // happens this pass.
+                            ret_com = new ReaderModel();
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
                                 try
@@ -327,6 +327,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                         else
                         {
                             Console.WriteLine("准备读取身份证基本信息(读卡模块v8.1)");
+                            ret = new ReaderModel();
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
                                 try
@@ -397,6 +398,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                         else
                         {
                             Console.WriteLine("准备读取社保卡内基本信息(读卡模块v8.1)");
+                            ret = new ReaderModel();
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
                                 try
@@ -472,6 +474,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                         else
                         {
                             Console.WriteLine("准备读取医保卡内基本信息(读卡模块v8.1)");
+                            ret = new ReaderModel();
                             if (Monitor.TryEnter(_LockReadCard, 3000))
                             {
                                 try
@@ -525,7 +528,8 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                         _inCommonCard = true;
 
                         // The QR scanner and the keypad both fill this box, so a lookup runs only
-                        // while it holds text. Nothing in this loop clears it.
+                        // while it holds text. A code that gives a card number is cleared once
+                        // it has been handled, so it is not looked up again.
                         string QRCode = numberPad_GZ1.maskTextBox1.Text;
                         string msgJKM = null;
 
@@ -541,11 +545,13 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                                 {
                                     Console.WriteLine("读取电子健康码内基本信息成功！" + cardNumber);
                                     Ok_Click(cardNumber);
+                                    Invoke((MethodInvoker)numberPad_GZ1.maskTextBox1.Clear);
                                 }
                             }
                             else
                             {
                                 Console.WriteLine("准备读取电子健康码内基本信息(读卡模块v8.1)");
+                                ret = new ReaderModel();
                                 if (Monitor.TryEnter(_LockReadCard, 3000))
                                 {
                                     try
@@ -564,6 +570,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                                 {
                                     Console.WriteLine("读取电子健康码内基本信息成功！！(读卡模块v8.1)卡号为：" + ret.IDCardNo);
                                     Ok_Click(ret.IDCardNo);
+                                    Invoke((MethodInvoker)numberPad_GZ1.maskTextBox1.Clear);
                                 }
 
 
@@ -820,6 +827,10 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
         //资格校验
         private bool Ok_Click(string cardNo)
         {
+            // A reader thread hands the number to the UI thread, which owns the labels and the
+            // dialog, and waits there until the dialog closes.
+            if (InvokeRequired)
+                return (bool)Invoke(new Func<string, bool>(Ok_Click), cardNo);
             // With printing enabled, a bad printer state shows its message and stops here, before
             // any queue lookup.
             if (GlobalVariables.Self.IsShowPrint)

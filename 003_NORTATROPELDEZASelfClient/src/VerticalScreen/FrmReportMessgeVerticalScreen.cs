@@ -124,6 +124,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                     if (ColseTime == 0)
                     {
                         //时间到，关闭界面
+                        ColseTiemr.Stop();
                         base.Close();
                     }
                 }
@@ -142,8 +143,10 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
         /// <param name="info"></param>
         public void SetInfoMsg(List<QueueRow> rows, QueueInfo info)
         {
-            // Clearing the panel drops the old rows before new TableRows, each with its own click
-            // handler, are added.
+            // Clearing the panel disposes the old rows before new TableRows, each with its own
+            // click handler, are added.
+            foreach (Control old in panelTable.Controls.Cast<Control>().ToList())
+                old.Dispose();
             panelTable.Controls.Clear();
             InfoMsg InfoMsg = new InfoMsg(info);
             InfoMsg.Width = panelTable.Width - widthIndex * 2;
@@ -293,7 +296,8 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
             }
 
 
-            if (Util.GlobalVariables.Self.IsShowPrint)
+            //报到成功才打印小票
+            if (Util.GlobalVariables.Self.IsShowPrint && value.IsSuccess)
             {
                 String strHISprintinfo = String.Empty;
 
