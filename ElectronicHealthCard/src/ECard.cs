@@ -29,9 +29,8 @@ namespace ElectronicHealthCard
             System.Text.StringBuilder errorParm = new System.Text.StringBuilder();
             // The status code and the error text are ignored, so a failed call just gives back
             // whatever the builder holds, which may be an empty string.
-            int parm = getRandomInfo(url, getParm, errorParm);
-            string parms = getParm.ToString();
-            return parms;
+            getRandomInfo(url, getParm, errorParm);
+            return getParm.ToString();
         }
         #endregion
         #endregion
@@ -101,7 +100,7 @@ namespace ElectronicHealthCard
                 req.Method = "GET";
                 System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)req.GetResponse();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream(), Encoding.UTF8);
-                string parms = sr.ReadToEnd().ToString(); 
+                string parms = sr.ReadToEnd(); 
                 sr.Close();
                 resp.Close();
                 return parms;
@@ -129,7 +128,7 @@ namespace ElectronicHealthCard
                 req.Method = "GET";
                 System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)req.GetResponse();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream(), Encoding.UTF8);
-                string times = sr.ReadToEnd().ToString();
+                string times = sr.ReadToEnd();
                 sr.Close();
                 resp.Close();
                 curTime = Newtonsoft.Json.JsonConvert.DeserializeObject<curTime>(times);
@@ -162,17 +161,17 @@ namespace ElectronicHealthCard
             // time() has to run before getTerminalSecret and signStr, because both take
             // register.time and all three must carry the same value.
             register.time = time();//时间
-            register.certType = inData[0].ToString();
-            register.certID = inData[1].ToString();
-            register.name = inData[2].ToString();
+            register.certType = inData[0];
+            register.certID = inData[1];
+            register.name = inData[2];
             // The endpoint returns a JSON string literal, so it is deserialized to string to strip
             // the quotes.
             register.terminalSecret = Newtonsoft.Json.JsonConvert.DeserializeObject<string>(getTerminalSecret(register.time));
-            resi.gender = inData[3].ToString(); ;
-            resi.nation = inData[4].ToString();
-            resi.birthDate = inData[5].ToString();
-            resi.address = inData[6].ToString();
-            resi.phone = inData[7].ToString();
+            resi.gender = inData[3];
+            resi.nation = inData[4];
+            resi.birthDate = inData[5];
+            resi.address = inData[6];
+            resi.phone = inData[7];
             apiv.appid = getParam("appid", "healthParam");
             apiv.nonce_Str = noncestr();
             secretkey = getParam("secretkey", "healthParam");
@@ -209,7 +208,7 @@ namespace ElectronicHealthCard
                         System.IO.Stream stream = null;
                         System.IO.Stream outstream = null;
                         System.IO.StreamReader reader = null;
-                        string url = string.Format(getParam("url", "healthParam") + "/ECard/Register-By-Terminal");
+                        string url = getParam("url", "healthParam") + "/ECard/Register-By-Terminal";
                         System.Net.HttpWebRequest req = System.Net.WebRequest.Create(url) as System.Net.HttpWebRequest;
                         req.Method = "POST";
                         req.ContentType = "application/json";
@@ -224,7 +223,7 @@ namespace ElectronicHealthCard
                         System.Net.HttpWebResponse resp1 = req.GetResponse() as System.Net.HttpWebResponse;
                         outstream = resp1.GetResponseStream();
                         reader = new System.IO.StreamReader(outstream, Encoding.UTF8);
-                        outData = reader.ReadToEnd().ToString();
+                        outData = reader.ReadToEnd();
                         reader.Close();
                         resp.Close();
                         resp1.Close();
@@ -282,9 +281,9 @@ namespace ElectronicHealthCard
             staticApply.institutionID = getParam("institutionID", "healthParam");//机构编码
             staticApply.terminalID = getParam(GetMacAddress(), "terminalID");//终端号
             staticApply.time = time();//时间
-            staticApply.certType = inData[0].ToString();
-            staticApply.certID = inData[1].ToString();
-            staticApply.familyName = inData[2].ToString();
+            staticApply.certType = inData[0];
+            staticApply.certID = inData[1];
+            staticApply.familyName = inData[2];
             staticApply.terminalSecret = Newtonsoft.Json.JsonConvert.DeserializeObject<string>(getTerminalSecret(staticApply.time));
             apiv.appid = getParam("appid", "healthParam");
             apiv.nonce_Str = noncestr();
@@ -319,7 +318,7 @@ namespace ElectronicHealthCard
                         System.IO.Stream stream = null;
                         System.IO.Stream outstream = null;
                         System.IO.StreamReader reader = null;
-                        string url = string.Format(getParam("url", "healthParam") + "/QrCode/Apply-Static-By-Terminal");
+                        string url = getParam("url", "healthParam") + "/QrCode/Apply-Static-By-Terminal";
                         System.Net.HttpWebRequest req = System.Net.WebRequest.Create(url) as System.Net.HttpWebRequest;
                         req.Method = "POST";
                         req.ContentType = "application/json";
@@ -332,7 +331,7 @@ namespace ElectronicHealthCard
                         System.Net.HttpWebResponse resp1 = req.GetResponse() as System.Net.HttpWebResponse;
                         outstream = resp1.GetResponseStream();
                         reader = new System.IO.StreamReader(outstream, Encoding.UTF8);
-                        outData = reader.ReadToEnd().ToString();          
+                        outData = reader.ReadToEnd();          
                         reader.Close();
                         resp.Close();
                         resp1.Close();
@@ -401,12 +400,12 @@ namespace ElectronicHealthCard
             verify.institutionID = getParam("institutionID", "healthParam");//机构编码
             verify.terminalID = getParam(GetMacAddress(), "readTerminalID");//终端号
             verify.time = time();//时间
-            verify.data = inData[0].ToString();
-            verify.channelCode = inData[1].ToString();
-            verify.medStepCode = inData[2].ToString();
+            verify.data = inData[0];
+            verify.channelCode = inData[1];
+            verify.medStepCode = inData[2];
             // Maps the HIS department code to the platform office code, with "A79" as the fallback
             // on any failure.
-            verify.officeCode = getDepart(inData[3].ToString());
+            verify.officeCode = getDepart(inData[3]);
             apiv.appid = getParam("appid", "healthParam");
             apiv.nonce_Str = noncestr();
             secretkey = getParam("secretkey", "healthParam");
@@ -438,7 +437,7 @@ namespace ElectronicHealthCard
                         System.IO.Stream stream = null;
                         System.IO.Stream outstream = null;
                         System.IO.StreamReader reader = null;
-                        string url = string.Format(getParam("url", "healthParam") + "/QRcode/Verify-Static-By-Terminal");
+                        string url = getParam("url", "healthParam") + "/QRcode/Verify-Static-By-Terminal";
                         System.Net.HttpWebRequest req = System.Net.WebRequest.Create(url) as System.Net.HttpWebRequest;
                         req.Method = "POST";
                         req.ContentType = "application/json";
@@ -451,7 +450,7 @@ namespace ElectronicHealthCard
                         System.Net.HttpWebResponse resp1 = req.GetResponse() as System.Net.HttpWebResponse;
                         outstream = resp1.GetResponseStream();
                         reader = new System.IO.StreamReader(outstream, Encoding.UTF8);
-                        outData = reader.ReadToEnd().ToString();
+                        outData = reader.ReadToEnd();
                         reader.Close();
                         resp.Close();
                         resp1.Close();
@@ -469,7 +468,7 @@ namespace ElectronicHealthCard
                             {
                                 if (data1.data.residentInfoModel != null)
                                 {
-                                    Data data3 = (Data)data1.data;
+                                    Data data3 = data1.data;
                                     // Adds name|cardNumber|gender|nation|birthDate|address|phone.
                                     // entityCardModel is not null-checked, so it being null throws
                                     // and the call returns -1.
@@ -523,8 +522,8 @@ namespace ElectronicHealthCard
             exist.institutionID = getParam("institutionID", "healthParam");//机构编码
             exist.terminalID = getParam(GetMacAddress(), "terminalID");//终端号
             exist.time = time();//时间
-            exist.certType = inData[0].ToString();
-            exist.certID = inData[1].ToString();
+            exist.certType = inData[0];
+            exist.certID = inData[1];
             exist.terminalSecret = Newtonsoft.Json.JsonConvert.DeserializeObject<string>(getTerminalSecret(exist.time));
             apiv.appid = getParam("appid", "healthParam");
             apiv.nonce_Str = noncestr();
@@ -558,7 +557,7 @@ namespace ElectronicHealthCard
                         System.IO.Stream stream = null;
                         System.IO.Stream outstream = null;
                         System.IO.StreamReader reader = null;
-                        string url = string.Format(getParam("url", "healthParam") + "/ECard/Exist-By-Terminal");
+                        string url = getParam("url", "healthParam") + "/ECard/Exist-By-Terminal";
                         System.Net.HttpWebRequest req = System.Net.WebRequest.Create(url) as System.Net.HttpWebRequest;
                         req.Method = "POST";
                         req.ContentType = "application/json";
@@ -571,7 +570,7 @@ namespace ElectronicHealthCard
                         System.Net.HttpWebResponse resp1 = req.GetResponse() as System.Net.HttpWebResponse;
                         outstream = resp1.GetResponseStream();
                         reader = new System.IO.StreamReader(outstream, Encoding.UTF8);
-                        outData = reader.ReadToEnd().ToString();
+                        outData = reader.ReadToEnd();
                         reader.Close();
                         resp.Close();
                         resp1.Close();
@@ -721,7 +720,6 @@ namespace ElectronicHealthCard
             System.Security.Cryptography.HMACSHA1 hmac = new
                    System.Security.Cryptography.HMACSHA1(Encoding.UTF8.GetBytes(strKey));
             byte[] buff = hmac.ComputeHash(Encoding.UTF8.GetBytes(strText));
-            System.Security.Cryptography.SHA1 asha=new System.Security.Cryptography.SHA1CryptoServiceProvider();
             string base64search = BitConverter.ToString(buff);
             base64search =base64search.Replace("-","").ToLower();
             byte[] b64 = Encoding.Default.GetBytes(base64search);
@@ -954,7 +952,7 @@ namespace ElectronicHealthCard
                 String cardno = "" ;
                 if (b != null)
                 {
-                    cardno = b[1].ToString();
+                    cardno = b[1];
                 }
 
                 string sql = "select d.card_no from fin_opb_accountcard d where d.markno=:markno and d.type=3 and d.state=1  ";

@@ -11,7 +11,7 @@ namespace ElectronicHealthCard
     /// </summary>
     class getToken
     {
-        public aa get_token()
+        public accessToken get_token()
         {
             string appId="your_app_id";
             string appSecret = @"your_app_secret";
@@ -20,14 +20,12 @@ namespace ElectronicHealthCard
             req.Method = "GET";
             System.Net.HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
             System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream(), Encoding.UTF8);
-            string aa = sr.ReadToEnd();
+            string json = sr.ReadToEnd();
             sr.Close();
             resp.Close();
             // Json.NET matches properties case-insensitively, so access_token and expires_in map
             // to access_Token and expires_In.
-            aa aaa = Newtonsoft.Json.JsonConvert.DeserializeObject<aa>(aa);
-
-            return aaa;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<accessToken>(json);
           
 
         }
@@ -62,22 +60,22 @@ namespace ElectronicHealthCard
             if (DateTime.Now > YouXRQ)
             {
                 DateTime newdatatime = DateTime.Now;
-                aa aaa = get_token();
-                xd.SelectSingleNode("xml").SelectSingleNode("Access_Token").InnerText = aaa.access_Token;
+                accessToken token = get_token();
+                xd.SelectSingleNode("xml").SelectSingleNode("Access_Token").InnerText = token.access_Token;
                 // expires_in is in seconds. If the response is an error with no expires_in,
                 // int.Parse(null) throws.
-                newdatatime = newdatatime.AddSeconds(int.Parse(aaa.expires_In));
+                newdatatime = newdatatime.AddSeconds(int.Parse(token.expires_In));
                 xd.SelectSingleNode("xml").SelectSingleNode("Access_YouXRQ").InnerText = newdatatime.ToString();
                 // Writes the new token and expiry back. The file must be writable, and the path
                 // depends on the current directory.
                 xd.Save(filePath);
-                result = aaa.access_Token;
+                result = token.access_Token;
             }
             return result;
         }
 
 
-        public class aa {
+        public class accessToken {
 
             private string access_token;//令牌
 
