@@ -58,9 +58,9 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             // Centres panel2 horizontally and places it at one fifth of the spare height. For
             // example, a 1542x913 form with a 1518x617 panel gives (12, 59), since 0.2 * 296 =
             // 59.2.
-            int offset1 = (int)(0.5 * (Width - this.panel2.Width));//宽
-            int offset2 = (int)(0.2 * (Height - this.panel2.Height));//高
-            this.panel2.Location = new Point(offset1, offset2);
+            int left = (int)(0.5 * (Width - this.panel2.Width));//宽
+            int top = (int)(0.2 * (Height - this.panel2.Height));//高
+            this.panel2.Location = new Point(left, top);
         }
 
         public FrmTakeNumberByReadCard()
@@ -86,7 +86,6 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 			{
 				//设置开机启动
 				CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.CommonStartup), "自助报到机", Application.ExecutablePath);
-				string filePath = Application.ExecutablePath;
 				Microsoft.Win32.RegistryKey HKML = Microsoft.Win32.Registry.LocalMachine;
 				Microsoft.Win32.RegistryKey Run = HKML.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
 				// Deleting this Run value leaves the Startup shortcut as the launcher. Passing
@@ -199,9 +198,9 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                             }
                         }
                     }
-                    catch (Exception value)
+                    catch (Exception ex)
                     {
-                        LogFactory.GetLogger("Error").Error("发生错误时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffffff") + Environment.NewLine + "错误内容:" + value);
+                        LogFactory.GetLogger("Error").Error("发生错误时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffffff") + Environment.NewLine + "错误内容:" + ex);
                     }
                     finally
                     {
@@ -252,9 +251,9 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                             }
                         }
                     }
-                    catch (Exception value)
+                    catch (Exception ex)
                     {
-                        LogFactory.GetLogger("Error").Error("发生错误时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffffff") + Environment.NewLine + "错误内容:" + value);
+                        LogFactory.GetLogger("Error").Error("发生错误时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffffff") + Environment.NewLine + "错误内容:" + ex);
                     }
                     finally
                     {
@@ -314,9 +313,9 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                             }
                         }
                     }
-                    catch (Exception value)
+                    catch (Exception ex)
                     {
-                        LogFactory.GetLogger("Error").Error("发生错误时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffffff") + Environment.NewLine + "错误内容:" + value);
+                        LogFactory.GetLogger("Error").Error("发生错误时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffffff") + Environment.NewLine + "错误内容:" + ex);
                     }
                     finally
                     {
@@ -345,14 +344,14 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                         _inEHCard = true;
                         // The typed text from the number pad is polled on each pass. A lookup is
                         // made only when the box is non-empty.
-                        String name = this.numberPad_GZ1.maskTextBox1.Text;
-                        if (name.Length > 0)
+                        String content = this.numberPad_GZ1.maskTextBox1.Text;
+                        if (content.Length > 0)
                         {
                             if (!GlobalVariables.Self.Use_V81_Reader_Model)
                             {
                                 Console.WriteLine("准备读取电子健康码内基本信息");
                                 global::ElectronicHealthCard.ECard _EHCard = new global::ElectronicHealthCard.ECard();
-                                string card = _EHCard.getCardNo(name);
+                                string card = _EHCard.getCardNo(content);
                                 if (!string.IsNullOrEmpty(card))
                                 {
                                     Console.WriteLine("读取电子健康码内基本信息成功！" + card);
@@ -364,7 +363,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                             else
                             {
                                 Console.WriteLine("准备读取电子健康码内基本信息(读卡模块v8.1)");
-                                var temp = this.oReader_jkm.ReadCard(name);
+                                var temp = this.oReader_jkm.ReadCard(content);
                                 if (temp.ResultCode == 1)
                                 {
                                     Console.WriteLine("读取电子健康码内基本信息成功！！(读卡模块v8.1)卡号为：" + temp.IDCardNo);
@@ -375,9 +374,9 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                         }
 
                     }
-                    catch (Exception value)
+                    catch (Exception ex)
                     {
-                        LogFactory.GetLogger("Error").Error("发生错误时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffffff") + Environment.NewLine + "错误内容:" + value);
+                        LogFactory.GetLogger("Error").Error("发生错误时间:" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffffff") + Environment.NewLine + "错误内容:" + ex);
                     }
                     finally
                     {
@@ -578,7 +577,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 								case (byte)System.Windows.Forms.Keys.Back://回退
 									this.numberPad_GZ1.maskTextBox1.Text = string.Empty;
 									break;
-								case 46:
+								case (byte)System.Windows.Forms.Keys.Delete:
 									this.numberPad_GZ1.maskTextBox1.Text += ".";
 									break;
 								case (byte)System.Windows.Forms.Keys.Enter:
@@ -589,8 +588,8 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 									Ok_Click(this.numberPad_GZ1.maskTextBox1.Text);
 									this.numberPad_GZ1.SetFocus(0);
 									break;
-								case 33:
-								case 34:
+								case (byte)System.Windows.Forms.Keys.PageUp:
+								case (byte)System.Windows.Forms.Keys.PageDown:
 									break;
 								case (byte)System.Windows.Forms.Keys.Escape://退出
 									KMY350X_Dev.KeyboardControl(1);
@@ -659,7 +658,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 			return rs.IsSuccess;
 		}
 
-		private void FrmReportMain_Load(object sender, EventArgs e)
+		private void FrmTakeNumberByReadCard_Load(object sender, EventArgs e)
 		{
 			txtHbName.Text = GlobalVariables.Self.HospitalName;
 			// The pad's OK button and the reader loops share Ok_Click. It is wired before the
@@ -671,10 +670,6 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             //清除定时器
             this._clearText = new System.Timers.Timer { Interval = 7000, AutoReset = false, Enabled = true };
 			this._clearText.Elapsed += _clearText_Elapsed;
-
-			ConfigsBFL bfl = new ConfigsBFL(true);
-			Param param = new Param();
-			param.DepartmentID = string.IsNullOrEmpty(GlobalVariables.Self.SelfDepID) ? "" : GlobalVariables.Self.SelfDepID;
 		}
 
 		#region 事件
@@ -863,7 +858,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 			this.Name = "FrmTakeNumberByReadCard";
 			this.Text = "FrmReportMain";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-			this.Load += new System.EventHandler(this.FrmReportMain_Load);
+			this.Load += new System.EventHandler(this.FrmTakeNumberByReadCard_Load);
 			this.panel1.ResumeLayout(false);
 			this.panel2.ResumeLayout(false);
 			this.panel3.ResumeLayout(false);

@@ -33,7 +33,6 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             try
             {
                 CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.CommonStartup), "自助报到机", Application.ExecutablePath);
-                string exePath = Application.ExecutablePath;
                 //删除注册表中的开机启动项
                 Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine;
                 Microsoft.Win32.RegistryKey rk2 = rk.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
@@ -144,9 +143,9 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
         public void  AddButton()
         {
             //记录数
-            int num = Util.GlobalVariables.Self.ButtonCount.Value;
+            int buttonCount = Util.GlobalVariables.Self.ButtonCount.Value;
             //按钮
-            buttons = new System.Windows.Forms.Button[num];
+            buttons = new System.Windows.Forms.Button[buttonCount];
             int btnWidth = 600;//按钮宽度
             int btnHight=80;//按钮高度
             int columnCount = 0;//按钮列数      
@@ -154,17 +153,17 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             int btnTop = 300;//默认按钮纵坐标
             int maxRowCount = 0;
             int fontSize = 40;
-            // More than three buttons share 600 pixels across ceil(num/3) columns. For 7 buttons
-            // that is 3 columns, width 200 and font size 13.
-            if (num > 3)
+            // More than three buttons share 600 pixels across ceil(buttonCount/3) columns. For 7
+            // buttons that is 3 columns, width 200 and font size 13.
+            if (buttonCount > 3)
             {
-                if (num % 3 == 0)
+                if (buttonCount % 3 == 0)
                 {
-                      columnCount = num / 3;
+                      columnCount = buttonCount / 3;
                 }
                 else
                 {
-                      columnCount = num / 3 + 1;
+                      columnCount = buttonCount / 3 + 1;
                 }
                   btnWidth = 600 / columnCount;
                   btnHight = 80;
@@ -367,12 +366,12 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
         public void AddData()
         {
             txtHbName.Text = Util.GlobalVariables.Self.HospitalName;
-			FenneBex_TakeSourceNumber num1 = new FenneBex_TakeSourceNumber ();
+			FenneBex_TakeSourceNumber takeSourceNumber1 = new FenneBex_TakeSourceNumber ();
 
 			if (Util.GlobalVariables.Self.TakeNumber1 != null)
 			{
 				string[] temp = Util.GlobalVariables.Self.TakeNumber1.Split(new char[] { ',' });
-				num1 = new FenneBex_TakeSourceNumber
+				takeSourceNumber1 = new FenneBex_TakeSourceNumber
 				{
 					SourceType = Convert.ToInt32(temp[0]),
 					DeptID = temp[1],
@@ -381,28 +380,28 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 					SourceName = temp[4],
 					SourcePrefix = temp[5]
 				};
-				switch (num1.SourceType)
+				switch (takeSourceNumber1.SourceType)
 				{
 					case 1:
-						num1.SourceID = num1.DeptID;
+						takeSourceNumber1.SourceID = takeSourceNumber1.DeptID;
 						break;
 					case 2:
-						num1.SourceID = num1.RoomID;
+						takeSourceNumber1.SourceID = takeSourceNumber1.RoomID;
 						break;
 					case 3:
-						num1.SourceID = num1.DocorID;
+						takeSourceNumber1.SourceID = takeSourceNumber1.DocorID;
 						break;
 					default:
 						break;
 				}
 			}
 
-			FenneBex_TakeSourceNumber num2 = new FenneBex_TakeSourceNumber ();
+			FenneBex_TakeSourceNumber takeSourceNumber2 = new FenneBex_TakeSourceNumber ();
 
 			if (Util.GlobalVariables.Self.TakeNumber2 != null)
 			{
 				string[] temp = Util.GlobalVariables.Self.TakeNumber2.Split (new char[] { ',' });
-				num2 = new FenneBex_TakeSourceNumber
+				takeSourceNumber2 = new FenneBex_TakeSourceNumber
 				{
 					SourceType = Convert.ToInt32 (temp[0]),
 					DeptID = temp[1],
@@ -411,28 +410,28 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 					SourceName = temp[4],
 					SourcePrefix = temp[5]
 				};
-				switch (num2.SourceType)
+				switch (takeSourceNumber2.SourceType)
 				{
 					case 1:
-						num2.SourceID = num2.DeptID;
+						takeSourceNumber2.SourceID = takeSourceNumber2.DeptID;
 						break;
 					case 2:
-						num2.SourceID = num2.RoomID;
+						takeSourceNumber2.SourceID = takeSourceNumber2.RoomID;
 						break;
 					case 3:
-						num2.SourceID = num2.DocorID;
+						takeSourceNumber2.SourceID = takeSourceNumber2.DocorID;
 						break;
 					default:
 						break;
 				}
 			}
 
-			FenneBex_TakeSourceNumber num3 = new FenneBex_TakeSourceNumber ();
+			FenneBex_TakeSourceNumber takeSourceNumber3 = new FenneBex_TakeSourceNumber ();
 
 			if (Util.GlobalVariables.Self.TakeNumber3 != null)
 			{
 				string[] temp = Util.GlobalVariables.Self.TakeNumber3.Split (new char[] { ',' });
-				num3 = new FenneBex_TakeSourceNumber
+				takeSourceNumber3 = new FenneBex_TakeSourceNumber
 				{
 					SourceType = Convert.ToInt32 (temp[0]),
 					DeptID = temp[1],
@@ -441,16 +440,16 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
 					SourceName = temp[4],
 					SourcePrefix = temp[5]
 				};
-				switch (num3.SourceType)
+				switch (takeSourceNumber3.SourceType)
 				{
 					case 1:
-						num3.SourceID = num3.DeptID;
+						takeSourceNumber3.SourceID = takeSourceNumber3.DeptID;
 						break;
 					case 2:
-						num3.SourceID = num3.RoomID;
+						takeSourceNumber3.SourceID = takeSourceNumber3.RoomID;
 						break;
 					case 3:
-						num3.SourceID = num3.DocorID;
+						takeSourceNumber3.SourceID = takeSourceNumber3.DocorID;
 						break;
 					default:
 						break;
@@ -461,55 +460,52 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             {
 				// A source whose setting was null, or whose type was not 1 to 3, has no SourceID.
 				// Its button keeps its text and no wait count is queried.
-				if (num1.SourceID != null)
+				if (takeSourceNumber1.SourceID != null)
 				{
-					buttons[0].Tag = num1;
+					buttons[0].Tag = takeSourceNumber1;
 					//查询等候人数
-					TakeNumberModel result1 = new TakeNumberModel();                  
-					result1 = selfBfl.GetWaitPersonNumber(new Model.Param() { DepartmentID = num1.SourceID, TakeTypeName = num1.SourcePrefix });
+					TakeNumberModel result1 = selfBfl.GetWaitPersonNumber(new Model.Param() { DepartmentID = takeSourceNumber1.SourceID, TakeTypeName = takeSourceNumber1.SourcePrefix });
 					if (result1.IsSuccess)
 					{ 
                         if (Util.GlobalVariables.Self.IsShowWaitPersonNumber ==1)
                         {
                             // The wait count is appended only when the flag is exactly 1. A failed
                             // query leaves the text unchanged.
-                            buttons[0].Text = num1.SourceName + "\n(等候人数:" + result1.QueueSum + ")";
+                            buttons[0].Text = takeSourceNumber1.SourceName + "\n(等候人数:" + result1.QueueSum + ")";
                         }
                         else
-                            buttons[0].Text = num1.SourceName;
+                            buttons[0].Text = takeSourceNumber1.SourceName;
                     }
 					
 				}
-				if (num2.SourceID != null)
+				if (takeSourceNumber2.SourceID != null)
 				{
-					buttons[1].Tag = num2;
+					buttons[1].Tag = takeSourceNumber2;
 					//查询等候人数
-					TakeNumberModel result2 = new TakeNumberModel();
-					result2 = selfBfl.GetWaitPersonNumber(new Model.Param() { DepartmentID = num2.SourceID, TakeTypeName = num2.SourcePrefix });
+					TakeNumberModel result2 = selfBfl.GetWaitPersonNumber(new Model.Param() { DepartmentID = takeSourceNumber2.SourceID, TakeTypeName = takeSourceNumber2.SourcePrefix });
 					if (result2.IsSuccess)
 					{
                         if (Util.GlobalVariables.Self.IsShowWaitPersonNumber == 1)
                         {
-                            buttons[1].Text = num2.SourceName + "\n(等候人数:" + result2.QueueSum + ")";
+                            buttons[1].Text = takeSourceNumber2.SourceName + "\n(等候人数:" + result2.QueueSum + ")";
                         }
                         else
-                            buttons[1].Text = num2.SourceName;
+                            buttons[1].Text = takeSourceNumber2.SourceName;
                     }                   
                 }
-				if (num3.SourceID != null)
+				if (takeSourceNumber3.SourceID != null)
 				{
-					buttons[2].Tag = num3;
+					buttons[2].Tag = takeSourceNumber3;
 					//查询等候人数
-					TakeNumberModel result3 = new TakeNumberModel();
-					result3 = selfBfl.GetWaitPersonNumber(new Model.Param() { DepartmentID = num3.SourceID, TakeTypeName = num3.SourcePrefix });
+					TakeNumberModel result3 = selfBfl.GetWaitPersonNumber(new Model.Param() { DepartmentID = takeSourceNumber3.SourceID, TakeTypeName = takeSourceNumber3.SourcePrefix });
 					if (result3.IsSuccess)
 					{
                         if (Util.GlobalVariables.Self.IsShowWaitPersonNumber == 1)
                         {
-                            buttons[2].Text = num3.SourceName + "\n(等候人数:" + result3.QueueSum + ")";
+                            buttons[2].Text = takeSourceNumber3.SourceName + "\n(等候人数:" + result3.QueueSum + ")";
                         }
                         else
-                            buttons[2].Text = num3.SourceName;
+                            buttons[2].Text = takeSourceNumber3.SourceName;
                     }                   
                 }
 
@@ -540,7 +536,6 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
         public void InitButton()
         {
             txtHbName.Text = Util.GlobalVariables.Self.HospitalName;
-            int num = Util.GlobalVariables.Self.ButtonCount.Value;          
         }  
         /// <summary>
         /// 打印
@@ -596,9 +591,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
             try
             {
                 //检测打印机是否正常
-                int Printstat = 0;
-                WJPrinter printer = new WJPrinter();
-                Printstat = printer.GetPrinterStatus();
+                int Printstat = new WJPrinter().GetPrinterStatus();
                 // Status 56 is the one value that blocks taking a number. Every other status goes
                 // on.
                 if (Printstat != 56)//正常
@@ -609,37 +602,37 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                     {
                         Queue queue = new Queue();
                         queue.Note = "";
-                        FenneBex_TakeSourceNumber num4 = (sender as RoundedButton).Tag as FenneBex_TakeSourceNumber;
-                        TakeNumberModel Num = new TakeNumberModel();
+                        FenneBex_TakeSourceNumber takeSourceNumber = (sender as RoundedButton).Tag as FenneBex_TakeSourceNumber;
+                        TakeNumberModel result;
                         if (Util.GlobalVariables.Self.IsTalnoRex)
                         {
-                            Num = selfBfl.TakeDepNumber_TalnoRex(new Model.Param() { DepartmentID2 = Util.GlobalVariables.Self.SelfDepID2, DepartmentID3 = Util.GlobalVariables.Self.SelfDepID3, DepartmentID = num4.DeptID, TakeTypeName = num4.SourcePrefix, queue = queue });
+                            result = selfBfl.TakeDepNumber_TalnoRex(new Model.Param() { DepartmentID2 = Util.GlobalVariables.Self.SelfDepID2, DepartmentID3 = Util.GlobalVariables.Self.SelfDepID3, DepartmentID = takeSourceNumber.DeptID, TakeTypeName = takeSourceNumber.SourcePrefix, queue = queue });
                         }
                         else
                         {
                             Param param = new Param();
-                            param.DepartmentID = num4.DeptID;
-                            param.TakeTypeName = num4.SourcePrefix;
+                            param.DepartmentID = takeSourceNumber.DeptID;
+                            param.TakeTypeName = takeSourceNumber.SourcePrefix;
                             param.queue = queue;
                             // Type 2 sends only the room and type 3 only the doctor. Type 1 sets
                             // neither, so the request carries just department and prefix.
-                            if (num4.SourceType == 2)
+                            if (takeSourceNumber.SourceType == 2)
                             {
                                 param.DoctorID = "";
-                                param.RoomID = num4.RoomID;
+                                param.RoomID = takeSourceNumber.RoomID;
                             }
-                            else if (num4.SourceType == 3)
+                            else if (takeSourceNumber.SourceType == 3)
                             {
-                                param.DoctorID = num4.DocorID;
+                                param.DoctorID = takeSourceNumber.DocorID;
                                 param.RoomID = "";
                             }
-                            Num = selfBfl.TakeDepNumber4Clinic(param);
+                            result = selfBfl.TakeDepNumber4Clinic(param);
                         }                       
                         RoundedButton btn = (sender as RoundedButton);
-                        if (Num.IsSuccess)
+                        if (result.IsSuccess)
                         {
                             // Only a successful take rewrites the label with the returned QueueSum.
-                            btn.Text = num4.SourceName + Environment.NewLine + "(等候人数：" + Num.QueueSum + ")";
+                            btn.Text = takeSourceNumber.SourceName + Environment.NewLine + "(等候人数：" + result.QueueSum + ")";
                             if (Unlimitedaccess != 0)
                             {
                                 for (int i = 0; i < buttons.Length; i++)
@@ -647,7 +640,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                                     buttons[i].Enabled = false;
                                 }                              
                             }
-                            Print(Util.GlobalVariables.Self.RptFileName, Util.GlobalVariables.Self.HospitalName, Num.queue.PrintQueueNO, Num.queue.PatiInfoName, Num.queue.DepartmentName, Num.queue.RoomName, Num.queue.DoctorName, Num.QueueSum.ToString(), Util.GlobalVariables.Self.Printendtitle);
+                            Print(Util.GlobalVariables.Self.RptFileName, Util.GlobalVariables.Self.HospitalName, result.queue.PrintQueueNO, result.queue.PatiInfoName, result.queue.DepartmentName, result.queue.RoomName, result.queue.DoctorName, result.QueueSum.ToString(), Util.GlobalVariables.Self.Printendtitle);
                             // A successful take clears any earlier error from the screen.
                             txtMsg.Visible = false;
                             txtMsg.Text = "";
@@ -655,7 +648,7 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                         else
                         {
                             txtMsg.Visible = true;
-                            txtMsg.Text = Num.Msg;
+                            txtMsg.Text = result.Msg;
                         }
                     }
                     else

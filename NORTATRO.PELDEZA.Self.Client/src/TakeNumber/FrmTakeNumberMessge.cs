@@ -102,16 +102,16 @@ namespace NORTATRO.PELDEZA.Self.Client.TakeNumber
                 param.DoctorID = source.DocorID;
                 param.RoomID = "";
             }
-            TakeNumberModel num = selfBfl.TakeDepNumber4Clinic(param);
-            if (num.IsSuccess)
+            TakeNumberModel result = selfBfl.TakeDepNumber4Clinic(param);
+            if (result.IsSuccess)
             {
-                FrmTakeNumberClinicVerticalScreen2.Print(Util.GlobalVariables.Self.RptFileName, Util.GlobalVariables.Self.HospitalName, num.queue.PrintQueueNO, num.queue.PatiInfoName,
-                    num.queue.DepartmentName, num.queue.RoomName, num.queue.DoctorName, num.QueueSum.ToString(), Util.GlobalVariables.Self.Printendtitle);
-                txtMsg.Text = string.Format("取号成功：{0}  {1}，等候人数 {2}", source.SourceName, num.queue.PrintQueueNO, num.QueueSum);
+                FrmTakeNumberClinicVerticalScreen2.Print(Util.GlobalVariables.Self.RptFileName, Util.GlobalVariables.Self.HospitalName, result.queue.PrintQueueNO, result.queue.PatiInfoName,
+                    result.queue.DepartmentName, result.queue.RoomName, result.queue.DoctorName, result.QueueSum.ToString(), Util.GlobalVariables.Self.Printendtitle);
+                txtMsg.Text = string.Format("取号成功：{0}  {1}，等候人数 {2}", source.SourceName, result.queue.PrintQueueNO, result.QueueSum);
             }
             else
             {
-                txtMsg.Text = num.Msg;
+                txtMsg.Text = result.Msg;
             }
         }
 
