@@ -147,7 +147,7 @@ namespace Tests
                 KioskFixture.Setting("SingleRecordBackMainForm", "0");
             }
             FrmReportMessgeVerticalScreen frm = OpenList("1002");
-            frm.ColseTime = 2;
+            frm.CloseTime = 2;
             DateTime start = DateTime.Now;
             frm.ShowDialog();
             Assert.InRange((DateTime.Now - start).TotalSeconds, 1, 10);

@@ -131,7 +131,6 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                 // This adds a shortcut in the all-users Startup folder so the kiosk starts at
                 // logon. An existing shortcut is left as it is.
                 CreateShortcut(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonStartup), "自助报到机", Application.ExecutablePath);
-                string Url = System.Windows.Forms.Application.ExecutablePath;
                 Microsoft.Win32.RegistryKey rKey = Microsoft.Win32.Registry.LocalMachine;
                 // CreateSubKey opens the Run key or creates it. Writing under LocalMachine needs
                 // administrator rights, and a failure is only logged.
@@ -783,44 +782,44 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                             }
                             switch (bCode)
                             {
-                                case 0x30:
+                                case (byte)KeyCode.Num0:
                                     numberPad_GZ1.maskTextBox1.Text += "0";
                                     break;
-                                case 0x31:
+                                case (byte)KeyCode.Num1:
                                     numberPad_GZ1.maskTextBox1.Text += "1";
                                     break;
-                                case 0x32:
+                                case (byte)KeyCode.Num2:
                                     numberPad_GZ1.maskTextBox1.Text += "2";
                                     break;
-                                case 0x33:
+                                case (byte)KeyCode.Num3:
                                     numberPad_GZ1.maskTextBox1.Text += "3";
                                     break;
-                                case 0x34:
+                                case (byte)KeyCode.Num4:
                                     numberPad_GZ1.maskTextBox1.Text += "4";
                                     break;
-                                case 0x35:
+                                case (byte)KeyCode.Num5:
                                     numberPad_GZ1.maskTextBox1.Text += "5";
                                     break;
-                                case 0x36:
+                                case (byte)KeyCode.Num6:
                                     numberPad_GZ1.maskTextBox1.Text += "6";
                                     break;
-                                case 0x37:
+                                case (byte)KeyCode.Num7:
                                     numberPad_GZ1.maskTextBox1.Text += "7";
                                     break;
-                                case 0x38:
+                                case (byte)KeyCode.Num8:
                                     numberPad_GZ1.maskTextBox1.Text += "8";
                                     break;
-                                case 0x39:
+                                case (byte)KeyCode.Num9:
                                     numberPad_GZ1.maskTextBox1.Text += "9";
                                     break;
                                 // This key clears the whole entry, not only the last character.
-                                case 0x08:
+                                case (byte)KeyCode.Clear:
                                     numberPad_GZ1.maskTextBox1.Text = string.Empty;
                                     break;
-                                case 0x2E:
+                                case (byte)KeyCode.Del:
                                     numberPad_GZ1.maskTextBox1.Text += ".";
                                     break;
-                                case 0x0D:
+                                case (byte)KeyCode.Enter:
                                     // Enter closes the port before the lookup, so no key presses
                                     // are collected while the confirmation window is open.
                                     KMY350X_Dev.KeyboardControl(1);
@@ -829,10 +828,10 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
                                     numberPad_GZ1.SetFocus(0);
                                     break;
                                 // These two codes are accepted and deliberately do nothing.
-                                case 0x21:
-                                case 0x22:
+                                case (byte)KeyCode.Up:
+                                case (byte)KeyCode.Down:
                                     break;
-                                case 0x1B:
+                                case (byte)KeyCode.Esc:
                                     KMY350X_Dev.KeyboardControl(1);
                                     KMY350X_Dev.ClosePort();
                                     numberPad_GZ1.maskTextBox1.Text = string.Empty;
@@ -924,11 +923,6 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
             // AutoReset false makes this timer fire once, 7000 ms after load.
             _clearText = new System.Timers.Timer() { Interval = 7000, AutoReset = false, Enabled = true };
             _clearText.Elapsed += _clearText_Elapsed;
-
-            ConfigsBFL configsBll = new ConfigsBFL(true);
-            LoginBFL loginBll = new LoginBFL();
-            Param parm = new Param();
-            parm.DepartmentID = string.IsNullOrEmpty(Util.GlobalVariables.Self.SelfDepID) ? "" : Util.GlobalVariables.Self.SelfDepID;
 
             backgroundImage = Properties.Resources.主界面;
             // A due time of 50 ms with period -1 gives a single callback, so the background image

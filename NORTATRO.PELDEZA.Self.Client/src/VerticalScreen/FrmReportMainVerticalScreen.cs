@@ -135,7 +135,6 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                 // Puts a shortcut in the all-users Startup folder so the kiosk starts with
                 // Windows. CreateShortcut leaves an existing .lnk untouched.
                 CreateShortcut(Environment.GetFolderPath(Environment.SpecialFolder.CommonStartup), "自助报到机", Application.ExecutablePath);
-                string deskTopPath = Application.ExecutablePath;
                 RegistryKey Local = Registry.LocalMachine;
                 // 要打开的子键 
                 RegistryKey key = Local.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
@@ -896,12 +895,6 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
             _clearText.AutoReset = false;
             _clearText.Enabled = true;
             _clearText.Elapsed += new System.Timers.ElapsedEventHandler(_clearText_Elapsed);
-
-            ConfigsBFL cfgBFL = new ConfigsBFL(true);
-            LoginBFL login = new LoginBFL();
-            //导诊机编码
-            NORTATRO.PELDEZA.Model.Param param = new NORTATRO.PELDEZA.Model.Param();
-            param.DepartmentID = string.IsNullOrEmpty(GlobalVariables.Self.SelfDepID) ? "" : GlobalVariables.Self.SelfDepID;
         }
 
         /// <summary>

@@ -17,12 +17,12 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
     {
         SelfBFL selfBfl = new SelfBFL();
         Reslut hisQueue = new Reslut();
-        public Timer ColseTiemr = new Timer();
+        public Timer CloseTimer = new Timer();
         /// <summary>
         /// Read once when the form is created; later changes to the setting do not affect an open
         /// form.
         /// </summary>
-        public int ColseTime = Util.Extensions.ToInt(Util.GlobalVariables.Self.ColseTime1);
+        public int CloseTime = Util.Extensions.ToInt(Util.GlobalVariables.Self.ColseTime1);
 
         string roomName = string.Empty;
         string serialNumber = string.Empty;
@@ -113,18 +113,18 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
         void Init()
         {
             //加载界面时，开始倒计时;
-            ColseTiemr.Interval = 1000;
-            ColseTiemr.Tick += (o, ee) =>
+            CloseTimer.Interval = 1000;
+            CloseTimer.Tick += (o, ee) =>
             {
                 try
                 {
                     //修改倒计时
-                    Close.Text = string.Format("{0}s后将自动关闭，点击也可直接退出", (ColseTime - 1));
-                    ColseTime--;
-                    if (ColseTime == 0)
+                    Close.Text = string.Format("{0}s后将自动关闭，点击也可直接退出", (CloseTime - 1));
+                    CloseTime--;
+                    if (CloseTime == 0)
                     {
                         //时间到，关闭界面
-                        ColseTiemr.Stop();
+                        CloseTimer.Stop();
                         base.Close();
                     }
                 }
@@ -134,7 +134,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
 
                 }
             };
-            ColseTiemr.Start();
+            CloseTimer.Start();
         }
 
         /// <summary>
@@ -321,11 +321,10 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                         try
                         {
                             var patient = patients[0];
-                            string balancenumber = null;
                             // Remaining count is total minus executed, e.g. 10 - 3 gives 7; a
                             // non-numeric value throws, the catch logs it and no ticket is
                             // printed.
-                            balancenumber = (int.Parse(patient.Totalnumber) - int.Parse(patient.Executiontimes)).ToString();
+                            string balancenumber = (int.Parse(patient.Totalnumber) - int.Parse(patient.Executiontimes)).ToString();
 
 
                             Log.Debug("准备FastReport打印");
@@ -385,8 +384,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
         /// <param name="row"></param>
         private ReturnSelfModel Reunion(QueueRow row)
         {
-            ReturnSelfModel value = selfBfl.SelfPassReturn(row.queue);
-            return value;
+            return selfBfl.SelfPassReturn(row.queue);
         }
 
         /// <summary>
@@ -395,8 +393,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
         /// <param name="row"></param>
         private ReturnSelfModel Revisit(QueueRow row)
         {
-            ReturnSelfModel value = selfBfl.SelfTreatmentCheckIn(row.queue);
-            return value;
+            return selfBfl.SelfTreatmentCheckIn(row.queue);
         }
 
         /// <summary>
@@ -429,7 +426,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                 f.frm = this;
                 // The countdown is stopped only on success; after a failure tip it keeps running
                 // and can close the form.
-                ColseTiemr.Stop();
+                CloseTimer.Stop();
                 f.ShowDialog();
             }
             else
@@ -498,13 +495,13 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
         {
             // The timer is stopped before the form closes so a pending tick cannot close it again.
             // Closed rather than disposed, so the main screen's ShowDialog returns.
-            ColseTiemr.Stop();
+            CloseTimer.Stop();
             base.Close();
         }
 
         private void lblReturn_Click(object sender, EventArgs e)
         {
-            ColseTiemr.Stop();
+            CloseTimer.Stop();
             base.Close();
         }
 

@@ -23,8 +23,8 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
         /// 打开本界面的队列列表界面
         /// </summary>
         public Form frm;
-        public Timer ColseTiemr = new Timer();
-        public int ColseTime = Util.Extensions.ToInt(Util.GlobalVariables.Self.ColseTime2);
+        public Timer CloseTimer = new Timer();
+        public int CloseTime = Util.Extensions.ToInt(Util.GlobalVariables.Self.ColseTime2);
         #endregion
 
         #region 控件
@@ -61,17 +61,17 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
         {
             txtMsg.Text = rs.Msg;
             txtInfo.Text = GetInfoText();
-            if (ColseTime > 0)
+            if (CloseTime > 0)
             {
-                ColseTiemr.Interval = 1000;
-                ColseTiemr.Tick += (o, ee) =>
+                CloseTimer.Interval = 1000;
+                CloseTimer.Tick += (o, ee) =>
                 {
-                    ColseTime--;
-                    btnOk.Text = string.Format("确 定({0}s)", ColseTime);
-                    if (ColseTime <= 0)
+                    CloseTime--;
+                    btnOk.Text = string.Format("确 定({0}s)", CloseTime);
+                    if (CloseTime <= 0)
                         btnOk_Click(btnOk, EventArgs.Empty);
                 };
-                ColseTiemr.Start();
+                CloseTimer.Start();
             }
         }
 
@@ -81,7 +81,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            ColseTiemr.Stop();
+            CloseTimer.Stop();
             if (Util.GlobalVariables.Self.SingleRecordBackMainForm && frm != null && !frm.IsDisposed)
             {
                 //本界面关闭、列表回到自己的模态循环后再关闭列表
@@ -96,7 +96,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
         protected override void Dispose(bool disposing)
         {
             if (disposing)
-                ColseTiemr.Dispose();
+                CloseTimer.Dispose();
             base.Dispose(disposing);
         }
 
