@@ -1,4 +1,4 @@
-// 替身（stand-in）：医院排队服务的规则（见 shared/DESIGN.md “Queue server rules”）。
+// 替身（stand-in）：医院排队服务的规则（排队状态、排队位置、报到与取号）。
 // 状态：0 未报到，1 排队中，2 过号，5 就诊中，6 诊结，7 离开。
 using System;
 using System.Collections.Generic;

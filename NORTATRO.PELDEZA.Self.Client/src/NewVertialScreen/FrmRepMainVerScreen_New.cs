@@ -949,9 +949,9 @@ namespace NORTATRO.PELDEZA.Self.Client.NewVertialScreen
         {
             DateTime _now = DateTime.Now;
 
-            // DayOfWeek formatted with "d" gives 0–6, with Sunday as 0, matching the order of Day.
-            // For example, Tuesday gives "2", which selects "星期二".
-            string _Week = Day[Convert.ToInt32(_now.DayOfWeek.ToString("d"))].ToString();
+            // DayOfWeek runs 0–6 with Sunday as 0, matching the order of Day. For example,
+            // Tuesday gives 2, which selects "星期二".
+            string _Week = Day[(int)_now.DayOfWeek];
 
             weekLabel.Text = _Week;
             // "t" is the current culture's short time pattern.

@@ -95,7 +95,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
 
                     FrmReportSuccessVerticalScreen f = new FrmReportSuccessVerticalScreen();
                     f.CardNo = CardNo;
-                    f.rs = GetReportSuccess(rows[0],Convert.ToInt32(value.QueueSum));
+                    f.rs = GetReportSuccess(rows[0],value.QueueSum);
                     f.frm = this;
                     f.ShowDialog();
                 }
@@ -160,8 +160,8 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
                 // A null doctor is shown as still being assigned; this changes the shared
                 // QueueRow, so later screens and tickets see the same text.
                 item.queue.DoctorName = item.queue.DoctorName == null ? "分配中" : item.queue.DoctorName;
-                item.State = GetStateByStateID(Convert.ToInt32(item.queue.StateID));
-                item.BtnState = GetBtnStateByStateID(Convert.ToInt32(item.queue.StateID));
+                item.State = GetStateByStateID(item.queue.StateID);
+                item.BtnState = GetBtnStateByStateID(item.queue.StateID);
 
                 TableRow tabRow = new TableRow(item);
                 tabRow.Width = panelTable.Width - widthIndex * 2;
@@ -422,7 +422,7 @@ namespace NORTATRO.PELDEZA.Self.Client.VerticalScreen
             {
                 FrmReportSuccessVerticalScreen f = new FrmReportSuccessVerticalScreen();
                 f.CardNo = CardNo;
-                f.rs = GetReportSuccess(row, Convert.ToInt32(value.QueueSum));
+                f.rs = GetReportSuccess(row, value.QueueSum);
                 f.frm = this;
                 // The countdown is stopped only on success; after a failure tip it keeps running
                 // and can close the form.
