@@ -208,6 +208,10 @@ namespace Tests
                 for (int i = 0; i < 50 && cards.Any(File.Exists); i++)
                     System.Threading.Thread.Sleep(200);
                 Assert.False(cards.Any(File.Exists));
+                //卡被取走后查询才开始：等查询结果出来，再等另一张卡的查询结束
+                for (int i = 0; i < 50 && txtMsg.Text == ""; i++)
+                    System.Threading.Thread.Sleep(200);
+                System.Threading.Thread.Sleep(1000);
                 Assert.Equal("没有查询到该患者的排队信息", txtMsg.Text);
 
                 //读卡锁被占用超过 3 秒：这一轮没有读卡，不能再拿上一张卡去查询

@@ -106,11 +106,18 @@ namespace StubServer
                 reply = JsonConvert.SerializeObject(new { result = "500", message = ex.Message });
             }
             byte[] data = Encoding.UTF8.GetBytes(reply);
-            context.Response.StatusCode = status;
-            context.Response.ContentType = "application/json; charset=utf-8";
-            context.Response.ContentLength64 = data.Length;
-            context.Response.OutputStream.Write(data, 0, data.Length);
-            context.Response.Close();
+            try
+            {
+                context.Response.StatusCode = status;
+                context.Response.ContentType = "application/json; charset=utf-8";
+                context.Response.ContentLength64 = data.Length;
+                context.Response.OutputStream.Write(data, 0, data.Length);
+                context.Response.Close();
+            }
+            catch (Exception ex) when (ex is ObjectDisposedException || ex is HttpListenerException || ex is IOException)
+            {
+                //客户端已断开（例如调用线程被中止）：这次应答无人接收
+            }
         }
     }
 }
