@@ -223,7 +223,7 @@ namespace Util
             }
 
             /// <summary>
-            /// Not read or written by any member shown here.
+            /// Not read or written by any member.
             /// </summary>
             private static string[] _takeNumber;
 
@@ -619,7 +619,7 @@ namespace Util
             }
 
             /// <summary>
-            /// Not read or written by any member shown here.
+            /// Not read or written by any member.
             /// </summary>
             private static bool? _IsPrint;
 
@@ -1434,7 +1434,7 @@ namespace Util
             }
 
             /// <summary>
-            /// Not read or written by any member shown here.
+            /// Not read or written by any member.
             /// </summary>
             private static bool? _IsTestPaperEnd;
 
